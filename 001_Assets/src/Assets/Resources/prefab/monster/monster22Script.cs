@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class monster22Script : MonoBehaviour
+{
+
+    public int monsterSpeed;
+    void Update()
+    {
+
+
+        float run_distin = monsterSpeed * Time.deltaTime;
+        this.transform.Translate(Vector3.down * run_distin);
+    }
+    void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+        {
+            config.hp--;
+        }
+
+    }
+}

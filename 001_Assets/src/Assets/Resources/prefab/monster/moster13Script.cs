@@ -1,0 +1,61 @@
+using UnityEngine;
+
+public class moster13Script : MonoBehaviour
+{
+    public  int monsterSpeed;//怪物速度
+    public Rigidbody bullet;//怪物子弹
+    public int hp;
+    public bool reast;
+    public Rigidbody baozha;
+    public float fireRate;
+    private float nextFire;
+    public moster13Script()
+    {
+        reast = true;
+        fireRate = 0.3f;
+    }
+    void Update()
+    {
+        if (reast)
+        {
+            hp = 15;
+            reast = false;
+        }
+        float run_distin = monsterSpeed * Time.deltaTime;
+        this.transform.Translate(Vector3.down * run_distin);
+
+        if (hp < 0)
+        {
+            Rigidbody clonee;
+            clonee = Instantiate(baozha, this.transform.position, this.transform.rotation) as Rigidbody;
+            Destroy(gameObject);
+        }
+        if (this.transform.position.y <= 15)
+        {
+            monsterSpeed = 4;
+            paotongzhixian.bullettrue = true;
+        }
+
+        if (this.transform.position.y <= -20)
+        {
+             Destroy(gameObject);
+        }
+
+    }
+    void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+        {
+            config.hp--;
+        }
+        if (otherObject.gameObject.tag == "bullet")//扣血
+        {
+            hp--;
+        }
+        if (otherObject.gameObject.tag == "bullet2")//扣血
+        {
+            hp = hp - 5;
+        }
+ 
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class gudingFPS : MonoBehaviour
+{
+    public gudingFPS()
+    {
+    }
+
+    public virtual void Awake()
+    {
+        Application.targetFrameRate = (int)60;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class hanger_shuangpai : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public bool reast;
+
+    public Transform player_hanger;
+
+    public int screen;
+
+    public int dis;
+
+    [NonSerialized]
+    public static int outSpeed = 10;
+
+    public hanger_shuangpai()
+    {
+        this.monsterSpeed = 35;
+        this.reast = true;
+    }
+
+    public virtual void Update()
+    {
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        if ((double)this.transform.position.y > (double)this.screen)
+            this.transform.Translate(Vector3.down * (float)(hanger_shuangpai.outSpeed) * Time.deltaTime);
+        if ((double)this.transform.position.y <= (double)this.screen)
+            this.transform.Translate(Vector3.down * num);
+        if ((double)this.transform.position.y <= (double)this.dis)
+            UnityEngine.Object.Destroy(this.gameObject);
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+        {
+            config.supermode = true;
+            config.hanger = 2;
+            UnityEngine.Object.Destroy(otherObject.gameObject);
+            UnityEngine.Object.Instantiate(this.player_hanger, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

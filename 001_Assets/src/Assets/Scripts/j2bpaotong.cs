@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class j2bpaotong : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public Rigidbody bullet;
+
+    [NonSerialized]
+    public static bool bullettrue;
+
+    public int num;
+
+    public float fireRate;
+
+    private float nextFire;
+
+    public j2bpaotong()
+    {
+        this.fireRate = 0.2f;
+    }
+
+    static j2bpaotong()
+    {
+    }
+
+    public virtual void Update()
+    {
+        int num = 0;
+        if ((double)this.transform.position.y <= 17.7000007629395 && (double)Time.time > (double)this.nextFire && j2bpaotong.bullettrue)
+        {
+            this.nextFire = Time.time + this.fireRate;
+            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+            this.num++;
+        }
+        if ((int)this.num == 4)
+           this.fireRate = 1;
+        if ((int)this.num == 5)
+        {
+            this.fireRate = 0.2f;
+            this.num = 0;
+        }
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class jiashiboss : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public bool peng;
+
+    public int pengSpeed;
+
+    public bool left;
+
+    public bool right;
+
+    public jiashiboss()
+    {
+        this.monsterSpeed = 10;
+        this.pengSpeed = 40;
+    }
+
+    public virtual void Update()
+    {
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        this.transform.Translate(Vector3.down * num);
+        if ((double)this.transform.position.y < 10)
+            this.peng = true;
+        if (this.peng && this.left)
+            this.transform.Translate(Vector3.right * (float)(this.pengSpeed) * Time.deltaTime);
+        if (this.peng && this.right)
+            this.transform.Translate(Vector3.left * (float)(this.pengSpeed) * Time.deltaTime);
+        if ((double)this.transform.position.y < -20)
+            this.monsterSpeed = 0;
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+        if (otherObject.gameObject.tag == "shitou")
+            this.pengSpeed = 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

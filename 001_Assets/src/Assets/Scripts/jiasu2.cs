@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class jiasu2 : MonoBehaviour
+{
+    [NonSerialized]
+    public static int num;
+
+    public float monsterSpeed;
+
+    public int bspeed;
+
+    public Transform target;
+
+    public jiasu2()
+    {
+    }
+
+    static jiasu2()
+    {
+    }
+
+    public virtual void Update()
+    {
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        this.transform.Translate(Vector3.down * (float)10 * Time.deltaTime);
+        if ((double)this.transform.position.y <= 20)
+        {
+            paolp35.outSpeed = 35;
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class jingyingbing1boss : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public Rigidbody bullet;
+
+    public int hp;
+
+    public bool reast;
+
+    public Rigidbody baozha;
+
+    public bool zuanyun;
+
+    public float fireRate;
+
+    private float nextFire;
+
+    public jingyingbing1boss()
+    {
+        this.reast = true;
+        this.fireRate = 0.3f;
+    }
+
+    public virtual void Update()
+    {
+        if (this.reast)
+        {
+            this.hp = (int)30;
+            this.reast = false;
+        }
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        this.transform.Translate(Vector3.down * num);
+        if ((double)this.hp < 0)
+        {
+            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            stageconfig.boss11++;
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+        if ((double)this.transform.position.y <= 15)
+            this.monsterSpeed = 1;
+        if (this.zuanyun)
+            paotongzhixian.bullettrue = true;
+        if ((double)this.transform.position.y <= -20)
+        {
+            stageconfig.boss11++;
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+        if (otherObject.gameObject.tag == "bullet")
+            this.hp--;
+        if (otherObject.gameObject.tag == "bullet2")
+            this.hp -= 5;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

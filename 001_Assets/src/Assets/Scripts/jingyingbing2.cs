@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class jingyingbing2 : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public Rigidbody bullet;
+
+    public int hp;
+
+    public Rigidbody baozha;
+
+    public int fireRate;
+
+    private float nextFire;
+
+    public jingyingbing2()
+    {
+        this.fireRate = 1;
+    }
+
+    public virtual void Update()
+    {
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        this.transform.Translate(Vector3.down * num);
+        if ((double)this.hp < 0)
+        {
+            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+        if ((double)this.transform.position.y <= 15)
+        {
+            this.monsterSpeed = 0;
+            j2paotong.bullettrue = true;
+            this.StartCoroutine(this.xianlu());
+        }
+        if ((double)Time.time > (double)this.nextFire)
+            this.nextFire = Time.time + this.fireRate;
+        if ((double)this.transform.position.y <= -20)
+            UnityEngine.Object.Destroy(this.gameObject);
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+        if (otherObject.gameObject.tag == "bullet")
+            this.hp--;
+        if (otherObject.gameObject.tag == "bullet2")
+            this.hp -= 3;
+    }
+
+    public virtual IEnumerator xianlu()
+    {
+        float amtToMove_X = (float)(13) * Time.deltaTime;
+        if ((double)this.transform.position.x > playerScript.x)
+        {
+            yield return new WaitForSeconds(0.2f);
+            this.transform.Translate(Vector3.left * amtToMove_X);
+        }
+        if ((double)this.transform.position.x < playerScript.x)
+        {
+            yield return new WaitForSeconds(0.2f);
+            this.transform.Translate(Vector3.right * amtToMove_X);
+        }
+        yield break;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

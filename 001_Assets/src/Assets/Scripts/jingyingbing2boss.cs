@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class jingyingbing2boss : MonoBehaviour
+{
+    public int monsterSpeed;
+
+    public Rigidbody bullet;
+
+    public int hp;
+
+    public Rigidbody baozha;
+
+    public Transform target;
+
+    public int fireRate;
+
+    private float nextFire;
+
+    public jingyingbing2boss()
+    {
+        this.fireRate = 1;
+    }
+
+    public virtual void Update()
+    {
+        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        this.transform.Translate(Vector3.down * num);
+        if ((double)this.hp < 0)
+        {
+            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            stageconfig.boss2++;
+            UnityEngine.Object.Destroy(this.gameObject);
+        }
+        if ((double)this.transform.position.y <= 15)
+        {
+            zhangai.monsterSpeed = 0;
+            bankScript bankScript = this.target.GetComponent(typeof(bankScript)) as bankScript;
+            bankScript.monsterSpeed = 0;
+            this.monsterSpeed = 0;
+            j2bpaotong.bullettrue = true;
+            this.StartCoroutine(this.xianlu());
+        }
+        if ((double)Time.time > (double)this.nextFire)
+            this.nextFire = Time.time + this.fireRate;
+        if ((double)this.transform.position.y <= -20)
+            UnityEngine.Object.Destroy(this.gameObject);
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+        if (otherObject.gameObject.tag == "bullet")
+            this.hp--;
+        if (otherObject.gameObject.tag == "bullet2")
+            this.hp -= 5;
+    }
+
+    public virtual IEnumerator xianlu()
+    {
+        float amtToMove_X = (float)(13) * Time.deltaTime;
+        if (config.hanger == 0)
+        {
+            if ((double)this.transform.position.x > playerScript.x)
+            {
+                yield return new WaitForSeconds(0.2f);
+                this.transform.Translate(Vector3.left * amtToMove_X);
+            }
+            if ((double)this.transform.position.x < playerScript.x)
+            {
+                yield return new WaitForSeconds(0.2f);
+                this.transform.Translate(Vector3.right * amtToMove_X);
+            }
+        }
+        else
+        {
+            if ((int)config.hanger > 0)
+            {
+                if ((double)this.transform.position.x > playerScript_two.x)
+                {
+                    yield return new WaitForSeconds(0.2f);
+                    this.transform.Translate(Vector3.left * amtToMove_X);
+                }
+                if ((double)this.transform.position.x < playerScript_two.x)
+                {
+                    yield return new WaitForSeconds(0.2f);
+                    this.transform.Translate(Vector3.right * amtToMove_X);
+                }
+            }
+        }
+        yield break;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class lookplayer : MonoBehaviour {
+	 
+	public Transform target;
+
+	// Update is called once per frame
+	void Update () 
+	{
+		Vector3 lockPosition = target.position - transform.position;
+		Quaternion rotação = Quaternion.LookRotation(lockPosition);
+		transform.rotation = rotação;
+	}
+
+
+
+}

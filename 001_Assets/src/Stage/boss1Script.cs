@@ -1,0 +1,60 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class boss1Script : MonoBehaviour {
+
+    public int monsterSpeed;
+    public Rigidbody bullet;
+    public Rigidbody bullet2;
+    public Rigidbody bullet3;
+    public static int hp = 120;
+    public int fireRate = 1;
+	private float nextFire;
+	public void Update()
+	{
+		float amtToMove = monsterSpeed * Time.deltaTime;
+        if (transform.position.y >= 10)
+            transform.Translate(Vector3.down * amtToMove);
+        if (transform.position.y <= 10)
+        {
+            transform.Translate(Vector3.left * amtToMove);
+            if (transform.position.x<-17)
+            {
+                Vector3 position = transform.position;
+                position.x = -17;
+                transform.position = position;
+                monsterSpeed *= -1;
+            }
+            if (transform.position.x > 17)
+            {
+                Vector3 position = transform.position;
+                position.x = 17;
+                transform.position = position;
+                monsterSpeed *= -1;
+            }
+        }
+        
+        if (Time.time > nextFire)
+        {
+            nextFire = Time.time + fireRate;
+            fireRate = 1;
+            Rigidbody clone;
+            clone = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+            clone = Instantiate(bullet2, transform.position, transform.rotation) as Rigidbody;
+            clone = Instantiate(bullet3, transform.position, transform.rotation) as Rigidbody;
+        }
+
+        if (hp < 100 && hp > 75) { monsterSpeed = 10; ; }
+        if (hp < 74 && hp > 50) { monsterSpeed = -10; }
+        if (hp < 49 && hp > 25) { monsterSpeed = 30; }
+        if (hp < 24 && hp > 1) { monsterSpeed = -30; }
+        if(hp<0)
+        Destroy(this.gameObject);
+	}
+    public void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "player")
+            config.hp--;
+	}
+}

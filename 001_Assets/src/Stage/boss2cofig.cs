@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class boss2cofig : MonoBehaviour {
+	public Transform target;
+	public void Update()
+	{
+		if(transform.position.y<=18)
+		{
+			 
+			((bankScript) target.GetComponent (typeof(bankScript))).monsterSpeed=0;
+			zhangai.monsterSpeed = 0;
+		}
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class paolp : MonoBehaviour
+{
+	[NonSerialized]
+	public static int monsterSpeed = 10;
+
+	public Rigidbody bullet;
+
+	public int hp;
+
+	public bool reast = true;
+
+	public Rigidbody baozha;
+
+	public int fireRate = 2;
+
+	private float nextFire;
+
+	public void Update()
+	{
+		float num = (float)monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * num);
+		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire))
+		{
+			Rigidbody rigidbody = bullet;
+			nextFire = Time.time + (float)fireRate;
+			Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+		}
+		if (base.transform.position.y <= -20f)
+		{
+			Destroy(base.gameObject);
+		}
+		if ((float)hp < 0f)
+		{
+			Instantiate(baozha, base.transform.position, base.transform.rotation);
+			Destroy(base.gameObject);
+		}
+	}
+
+	public void OnTriggerEnter(Collider otherObject)
+	{
+		if (otherObject.gameObject.tag == "player")
+		{
+			config.hp--;
+		}
+		if (otherObject.gameObject.tag == "bullet")
+		{
+			hp--;
+		}
+	}
+}

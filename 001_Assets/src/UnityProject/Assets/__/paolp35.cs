@@ -1,0 +1,62 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class paolp35 : MonoBehaviour
+{
+	[NonSerialized]
+	public static int monsterSpeed = 35;
+
+	[NonSerialized]
+	public static int outSpeed = 10;
+
+	public Rigidbody bullet;
+
+	public int hp;
+
+	public bool reast = true;
+
+	public Rigidbody baozha;
+
+	public int screen;
+
+	public int dis;
+
+	public int fireRate = 2;
+
+	private float nextFire;
+
+	public void Update()
+	{
+		float num = (float)monsterSpeed * Time.deltaTime;
+		if (base.transform.position.y > (float)screen)
+		{
+			base.transform.Translate(Vector3.down * (float)outSpeed * Time.deltaTime);
+		}
+		if (base.transform.position.y <= (float)screen)
+		{
+			base.transform.Translate(Vector3.down * num);
+		}
+		if (base.transform.position.y <= (float)dis)
+		{
+			Destroy(base.gameObject);
+		}
+		if ((float)hp < 0f)
+		{
+			Instantiate(baozha, base.transform.position, base.transform.rotation);
+			Destroy(base.gameObject);
+		}
+	}
+
+	public void OnTriggerEnter(Collider otherObject)
+	{
+		if (otherObject.gameObject.tag == "player")
+		{
+			config.hp--;
+		}
+		if (otherObject.gameObject.tag == "bullet")
+		{
+			hp--;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class paotong2b : MonoBehaviour
+{
+	public int monsterSpeed;
+
+	public Rigidbody bullet;
+
+	[NonSerialized]
+	public static bool bullettrue;
+
+	public int fireRate = 1;
+
+	private float nextFire;
+
+	public void Update()
+	{
+		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire) && bullettrue)
+		{
+			Rigidbody rigidbody = bullet;
+			nextFire = Time.time + (float)fireRate;
+			Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+		}
+	}
+
+	public void OnTriggerEnter(Collider otherObject)
+	{
+		if (otherObject.gameObject.tag == "player")
+		{
+			config.hp--;
+		}
+	}
+}

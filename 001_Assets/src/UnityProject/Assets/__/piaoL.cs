@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class piaoL : MonoBehaviour
+{
+	[NonSerialized]
+	public static int monsterSpeed = 10;
+
+	[NonSerialized]
+	public static bool PL;
+
+	public object target;
+
+	public void Update()
+	{
+		float num = (float)monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * num);
+		if (base.transform.position.y <= -100f)
+		{
+			Destroy(base.gameObject);
+		}
+	}
+
+	public void OnTriggerEnter(Collider otherObject)
+	{
+		if (otherObject.gameObject.tag == "player")
+		{
+			PL = true;
+			target = otherObject;
+		}
+	}
+}

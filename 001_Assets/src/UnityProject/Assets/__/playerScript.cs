@@ -1,0 +1,140 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class playerScript : MonoBehaviour
+{
+	[NonSerialized]
+	public static int Timer;
+
+	public Rigidbody baozha;
+
+	public Transform player;
+
+	public Transform player_hanger1;
+
+	public Transform player_hanger2;
+
+	public Transform playernone;
+
+	public float speed = 0.2f;
+
+	[NonSerialized]
+	public static float x;
+
+	[NonSerialized]
+	public static float y;
+
+	[NonSerialized]
+	public static bool cancontrol = true;
+
+	public int bulletcheck;
+
+	public float fireRate = 0.1f;
+
+	private float nextFire;
+
+	public void Update()
+	{
+		StartCoroutine(superm());
+		x = base.transform.position.x;
+		y = base.transform.position.y;
+		float num = (float)config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
+		float num2 = (float)config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
+		base.transform.Translate(Vector3.right * num);
+		base.transform.Translate(Vector3.up * num2);
+		if (cancontrol && Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
+		{
+			Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
+			base.transform.Translate(deltaPosition.x * speed * 0.3f, deltaPosition.y * speed * 0.3f, 0f);
+		}
+		if (base.transform.position.x >= 22f)
+		{
+			Vector3 position = base.transform.position;
+			position.x = 22f;
+			base.transform.position = position;
+		}
+		if (base.transform.position.x <= -22f)
+		{
+			Vector3 position2 = base.transform.position;
+			position2.x = -22f;
+			base.transform.position = position2;
+		}
+		if (base.transform.position.y <= -16f)
+		{
+			Vector3 position3 = base.transform.position;
+			position3.y = -16f;
+			base.transform.position = position3;
+		}
+		if (base.transform.position.y >= 14f)
+		{
+			Vector3 position4 = base.transform.position;
+			position4.y = 14f;
+			base.transform.position = position4;
+		}
+		Timer = (int)Time.time;
+		if ((float)config.hp < 0f && config.supermode)
+		{
+			config.hp = 0;
+		}
+		if ((float)config.hp < 0f && !config.supermode)
+		{
+			config.dead++;
+			Destroy(base.gameObject);
+			Instantiate(baozha, base.transform.position, base.transform.rotation);
+			config.playerApp = true;
+		}
+	}
+
+	public IEnumerator superm()
+	{
+		if (!config.supermode)
+		{
+			Color color = base.gameObject.GetComponent<Renderer>().material.color;
+			color.r = 1f;
+			base.gameObject.GetComponent<Renderer>().material.color = color;
+			Color color4 = base.gameObject.GetComponent<Renderer>().material.color;
+			color4.g = 1f;
+			base.gameObject.GetComponent<Renderer>().material.color = color4;
+			Color color7 = base.gameObject.GetComponent<Renderer>().material.color;
+			color7.b = 1f;
+			base.gameObject.GetComponent<Renderer>().material.color = color7;
+		}
+		yield return new WaitForSeconds(3f);
+		if (config.supermode)
+		{
+			Instantiate(playernone, base.transform.position, base.transform.rotation);
+		}
+		config.hp = 0;
+		config.supermode = false;
+		Color color10 = base.gameObject.GetComponent<Renderer>().material.color;
+		color10.r = 1f;
+		base.gameObject.GetComponent<Renderer>().material.color = color10;
+		Color color13 = base.gameObject.GetComponent<Renderer>().material.color;
+		color13.g = 1f;
+		base.gameObject.GetComponent<Renderer>().material.color = color13;
+		Color color16 = base.gameObject.GetComponent<Renderer>().material.color;
+		color16.b = 1f;
+		base.gameObject.GetComponent<Renderer>().material.color = color16;
+	}
+
+	public void hangersystem()
+	{
+		if (config.hanger == 1)
+		{
+			Destroy(base.gameObject);
+			Instantiate(player_hanger1, base.transform.position, base.transform.rotation);
+		}
+		if (config.hanger == 2)
+		{
+			Destroy(base.gameObject);
+			Instantiate(player_hanger2, base.transform.position, base.transform.rotation);
+		}
+	}
+
+	public void Main()
+	{
+		hangersystem();
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class plf : MonoBehaviour {
+public int monsterSpeed;
+	
+	void Update () 
+	{
+		float z =monsterSpeed * Time.deltaTime;
+		
+ 		transform.Translate(Vector3.down * z);
+		if(transform.position.y <=-20)
+		Destroy(gameObject);
+	}
+	
+	
+	void OnTriggerEnter(Collider otherObject)
+    {
+    if (otherObject.gameObject.tag == "player")
+		piaoL.PL=false;
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ptS : MonoBehaviour {
+public int monsterSpeed;
+public Rigidbody bullet;
+	public static bool bullettrue;
+	public float fireRate = 0.4f;
+	private float nextFire;
+
+
+	void Update () 
+	{
+		if (transform.position.y<=17.7f&&Time.time > nextFire&&bullettrue)
+		{
+			nextFire = Time.time + fireRate;
+			Rigidbody project = null;  
+
+      		 project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+		}
+		
+
+	}
+	void OnTriggerEnter(Collider otherObject)
+    {
+    if (otherObject.gameObject.tag == "player")
+		config.hp--;
+
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class stagevalue : MonoBehaviour
+{
+	public virtual void Update ()
+	{
+		disappear();
+	}
+
+	public virtual void disappear ()
+	{
+		float number = 0.1f;
+		float time = 0 ;
+		if(Time.timeSinceLevelLoad < 5 && Time.timeSinceLevelLoad >time){
+			if(gameObject.GetComponent<Renderer>().material.color.a<1 ){
+				time=Time.time + number;
+				float a = gameObject.GetComponent<Renderer>().material.color.a +0.1f ;
+				Color color = gameObject.GetComponent<Renderer>().material.color ;
+				color.a=a;
+				gameObject.GetComponent<Renderer>().material.color=color;
+			}
+		}
+		if(Time.timeSinceLevelLoad >time&& Time.timeSinceLevelLoad >5 ){
+			time=Time.time + number;
+			float b = gameObject.GetComponent<Renderer>().material.color.a -0.1f ;
+			Color color1 = gameObject.GetComponent<Renderer>().material.color ;
+			color1.a=b;
+			gameObject.GetComponent<Renderer>().material.color=color1;
+		}
+		if(Time.timeSinceLevelLoad >10 ){
+			Destroy(gameObject);
+		}
+	}
+}

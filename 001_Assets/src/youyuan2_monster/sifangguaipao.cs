@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class sifangguaipao : MonoBehaviour {
+public int monsterSpeed;
+public Rigidbody bullet;
+public int hp;
+public bool reast=true;
+public Rigidbody baozha;
+public int fireRate=1;
+	private float nextFire;
+
+
+	void Update () 
+	{
+		float z =monsterSpeed * Time.deltaTime;
+		
+ 		transform.Translate(Vector3.down * z);
+		
+		if (transform.position.y<=17.7f&&Time.time > nextFire)
+		{
+			nextFire = Time.time + fireRate;
+			Rigidbody project = null;  
+
+      		 project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+		}
+		if(transform.position.y <=-20)
+		Destroy(gameObject);
+		
+		
+			if(hp<0)
+			{
+			Instantiate(baozha, transform.position, transform.rotation);
+			Destroy(gameObject);
+			}
+	}
+	
+	void OnTriggerEnter(Collider otherObject)
+    {
+    if (otherObject.gameObject.tag == "player")
+		config.hp--;
+	}
+}
