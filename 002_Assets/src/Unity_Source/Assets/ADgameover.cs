@@ -44,6 +44,7 @@ public class ADgameover : MonoBehaviour
         switch (result)
         {
             case ShowResult.Finished:
+                UADS.ADID = 1;
                 break;
             case ShowResult.Skipped:
                 break;
