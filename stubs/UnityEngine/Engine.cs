@@ -49,8 +49,9 @@ namespace UnityEngine
                 }
             foreach (var script in scripts)
                 Call(script, "Update");
+            Sweep();
             foreach (var coroutine in coroutines.ToList())
-                if (coroutine.frame < frame && time >= coroutine.resumeAt - 1e-6)
+                if (coroutine.owner.alive && coroutine.frame < frame && time >= coroutine.resumeAt - 1e-6)
                     coroutine.Step();
             labels.Clear();
             buttons.Clear();
@@ -59,14 +60,7 @@ namespace UnityEngine
                 Call(script, "OnGUI");
             clicks.Clear();
             lastKeys = new HashSet<string>(keys);
-            foreach (var obj in doomed)
-            {
-                if (obj is GameObject gameObject)
-                    objects.Remove(gameObject);
-                else if (obj is Component component)
-                    component.gameObject.components.Remove(component);
-            }
-            doomed.Clear();
+            Sweep();
             if (nextLevel >= 0)
             {
                 objects.Clear();
@@ -94,6 +88,19 @@ namespace UnityEngine
             Screen.height = 540;
             AudioListener.volume = 1;
             GUI.color = new Color(1, 1, 1, 1);
+        }
+
+        // Destroyed objects go after the Update loop and at the end of the frame, as in Unity.
+        static void Sweep()
+        {
+            foreach (var obj in doomed)
+            {
+                if (obj is GameObject gameObject)
+                    objects.Remove(gameObject);
+                else if (obj is Component component)
+                    component.gameObject.components.Remove(component);
+            }
+            doomed.Clear();
         }
 
         static void Call(MonoBehaviour script, string name)
