@@ -22,7 +22,9 @@ static class Program
         // Prefabs: an explosion, the playernone mark, the ship, an enemy bullet.
         var explosion = Engine.Prefab("baozha");
         Add<Renderer>(explosion);
-        Add<tietudonghua>(explosion).once = true;
+        var animation = Add<tietudonghua>(explosion);
+        animation.totalCells = 16;
+        animation.once = true;
         var none = Engine.Prefab("playernone");
         Add<playernone>(none);
         var ship = Place(Engine.Prefab("player"), 0, -10, "player");
@@ -61,7 +63,7 @@ static class Program
 
         var shot = Place(Engine.Prefab("shot"), 0, 0, "bullet2");
         Add<Collider>(shot);
-        int level = Application.loadedLevel;
+        int level = Application.loadedLevel, elitesLeft = 3;
         bool enemyHit = false;
         for (int frame = 1; frame <= 60 * 60; frame++)
         {
@@ -83,6 +85,8 @@ static class Program
                 enemyBullet.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
             }
             Engine.Frame(1 / 60f);
+            if (Engine.All<jingyingbing1boss>().Count < elitesLeft)
+                Console.WriteLine($"t={Time.time:F2}s an elite is destroyed, {--elitesLeft} left");
             if (frame % 60 == 0)
             {
                 var p = Engine.All<playerScript>().FirstOrDefault()?.transform.position;
@@ -93,8 +97,10 @@ static class Program
                 level = Application.loadedLevel;
                 Console.WriteLine($"t={Time.time:F2}s level {level} loaded");
                 if (level == 6)
-                    return;
+                    break;
             }
         }
+        foreach (var line in Engine.log.Where(line => line.StartsWith("Error")).Distinct())
+            Console.WriteLine(line);
     }
 }
