@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public virtual string name { get; set; }
+        public string name { get; set; }
 
         // Clones the original's whole GameObject, every component with its serialized field values.
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
@@ -94,7 +94,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
         internal bool alive => Engine.objects.Contains(gameObject) && gameObject.components.Contains(this);
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
