@@ -34,7 +34,7 @@ namespace UnityEngine
             return (T)(Object)clone.components[source.components.IndexOf((Component)(Object)original)];
         }
 
-        // Removes a GameObject or a component at the end of the frame.
+        // Removes a GameObject or a component once the running Update loop is over.
         public static void Destroy(Object obj)
         {
             if (obj != null)
