@@ -106,16 +106,26 @@ public class EnemyTests : Game
         Assert.Equal((3, 3, 2, false), (stageconfig.boss11, Count("baozha"), PlayerPrefs.GetInt("stage"), music.isPlaying));
         Run(1.95f);
         Assert.Empty(Engine.drawn);
+        Assert.Equal(1, Coroutines());
         Run(0.1f);
         Assert.NotEmpty(Engine.drawn);
         Assert.Equal(0, Application.loadedLevel);
         Run(1f);
         Assert.Equal((6, 0), (Application.loadedLevel, stageconfig.boss11));
         Assert.Equal((true, 0, 3), (stageconfig.return3, config.superctn, config.playerNum));
+
+        var last = Add<jingyingbing1boss>(0, -19);
+        last.baozha = Prefab("baozha");
+        Run(1 / 60f);
+        for (int i = 0; i < 7; i++)
+            Hit(last, "bullet2");
+        last.transform.position = new Vector3(0, -20, 0);
+        Run(1 / 60f);
+        Assert.Equal(1, stageconfig.boss11);
     }
 
     [Fact]
-    public void Boss1_patrols_at_y_10_between_x_17_and_minus_17_firing_three_bullets_a_second()
+    public void Boss1_patrols_at_y_10_between_x_17_and_minus_17_firing_three_bullets_a_second_and_boss1_rages_at_60_hp()
     {
         var boss = Add<boss1Script>(0, 12);
         boss.monsterSpeed = 20;
@@ -134,6 +144,25 @@ public class EnemyTests : Game
         }
         Assert.Equal((-17f, 17f), (least, most));
         Assert.Equal(10, boss.transform.position.y, 0);
+
+        boss1Script.hp = 90;
+        least = most = 0;
+        for (int frame = 0; frame < 420; frame++)
+        {
+            Run(1 / 60f);
+            least = System.Math.Min(least, boss.transform.position.x);
+            most = System.Math.Max(most, boss.transform.position.x);
+        }
+        Assert.Equal((-17f, 17f), (least, most));
+
+        var rager = Add<boss1>(0, 5);
+        rager.target = Add<bankScript>().transform;
+        Run(1 / 60f);
+        Hit(rager, "bullet");
+        for (int i = 0; i < 28; i++)
+            Hit(rager, "bullet2");
+        Run(1 / 60f);
+        Assert.Equal((true, 0f), (boss1paotonggenzong.bullettrue, rager.GetComponent<Renderer>().material.color.g));
     }
 
     [Fact]

@@ -76,4 +76,7 @@ public abstract class Game
     protected static bool Alive(Component component) => Engine.objects.Contains(component.gameObject);
 
     protected static float Alpha(Component component) => component.GetComponent<Renderer>().material.color.a;
+
+    // The coroutines the engine is running, to see that a script does not pile them up.
+    protected static int Coroutines() => ((System.Collections.IList)typeof(Engine).GetField("coroutines", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count;
 }

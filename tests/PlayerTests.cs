@@ -37,7 +37,7 @@ public class PlayerTests : Game
 
         config.hp = -1;
         Run(1 / 60f);
-        Assert.Equal((0, 0, true), (config.hp, config.dead, Alive(ship)));
+        Assert.Equal((0, 0, true, 1), (config.hp, config.dead, Alive(ship), Coroutines()));
         while (config.supermode)
             Run(1 / 60f);
         Assert.InRange(Time.time, 3f, 3.1f);
@@ -82,8 +82,10 @@ public class PlayerTests : Game
         wingman.playernone = Prefab("playernone").transform;
         config.hanger = 1;
         Engine.axes["Horizontal"] = -1;
-        Run(3.1f);
-        Assert.Equal((-22f, -22f, false), (wingman.transform.position.x, playerScript_two.x, config.supermode));
+        Run(1);
+        Assert.Equal(1, Coroutines());
+        Run(2.1f);
+        Assert.Equal((-22f, -22f, false, 0), (wingman.transform.position.x, playerScript_two.x, config.supermode, Coroutines()));
         config.hp = -1;
         Run(1 / 60f);
         Assert.Equal((false, 0, true, 1), (Alive(wingman), config.hanger, config.supermode, Count("player_putong")));

@@ -129,7 +129,9 @@ public class StageTests : Game
         Assert.Contains("Super Mode Continue", Engine.buttons);
         Engine.clicks.Add("Super Mode Continue");
         Run(1 / 60f);
-        Assert.Equal(1, config.qmode);
+        Engine.clicks.Add("Super Mode Continue");
+        Run(1 / 60f);
+        Assert.Equal((1, 1), (config.qmode, Coroutines()));
         Run(1.05f);
         AssertStageStateReset();
         Assert.Equal((1, 1, false, 7), (config.superctn, config.playerNum, config.playerApp, Application.loadedLevel));

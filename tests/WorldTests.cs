@@ -38,9 +38,9 @@ public class WorldTests : Game
         foreach (var t in new Component[] { tip, superTip, secondSuperTip })
             t.GetComponent<Renderer>().material.color = new Color(1, 1, 1, 0);
         config.superctn = 1;
-        Run(0.5f);
+        Run(1.5f);
         Assert.Equal((true, true, 0f), (Alpha(tip) >= 1, Alpha(superTip) >= 1, Alpha(secondSuperTip)));
-        Run(4.6f);
+        Run(3.6f);
         Assert.True(Alpha(tip) < 1);
         Run(5);
         Assert.False(Alive(tip) || Alive(superTip));

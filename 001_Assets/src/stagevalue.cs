@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class stagevalue : MonoBehaviour
 {
+	private float time;
 	public virtual void Update ()
 	{
 		disappear();
@@ -10,10 +11,9 @@ public class stagevalue : MonoBehaviour
 	public virtual void disappear ()
 	{
 		float number = 0.1f;
-		float time = 0 ;
 		if(Time.timeSinceLevelLoad < 5 && Time.timeSinceLevelLoad >time){
 			if(gameObject.GetComponent<Renderer>().material.color.a<1 ){
-				time=Time.time + number;
+				time=Time.timeSinceLevelLoad + number;
 				float a = gameObject.GetComponent<Renderer>().material.color.a +0.1f ;
 				Color color = gameObject.GetComponent<Renderer>().material.color ;
 				color.a=a;
@@ -21,7 +21,7 @@ public class stagevalue : MonoBehaviour
 			}
 		}
 		if(Time.timeSinceLevelLoad >time&& Time.timeSinceLevelLoad >5 ){
-			time=Time.time + number;
+			time=Time.timeSinceLevelLoad + number;
 			float b = gameObject.GetComponent<Renderer>().material.color.a -0.1f ;
 			Color color1 = gameObject.GetComponent<Renderer>().material.color ;
 			color1.a=b;

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class tipsvalue3 : MonoBehaviour
 {
+	private float time;
 
 	public virtual void Update ()
 	{
@@ -11,10 +12,9 @@ public class tipsvalue3 : MonoBehaviour
 	public virtual void disappear ()
 	{
 		float number = 0.1f;
-		float time = 0 ;
 		if(Time.timeSinceLevelLoad < 5 && Time.timeSinceLevelLoad >time){
 			if(gameObject.GetComponent<Renderer>().material.color.a<1 ){
-				time=Time.time + number;
+				time=Time.timeSinceLevelLoad + number;
 				float a = gameObject.GetComponent<Renderer>().material.color.a +0.1f ;
 				Color color = gameObject.GetComponent<Renderer>().material.color ;
 				color.a=a;
@@ -22,7 +22,7 @@ public class tipsvalue3 : MonoBehaviour
 			}
 		}
 		if(Time.timeSinceLevelLoad >time&& Time.timeSinceLevelLoad >5 ){
-			time=Time.time + number;
+			time=Time.timeSinceLevelLoad + number;
 			float b = gameObject.GetComponent<Renderer>().material.color.a -0.1f ;
 			Color color1 = gameObject.GetComponent<Renderer>().material.color ;
 			color1.a=b;

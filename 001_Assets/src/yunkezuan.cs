@@ -3,6 +3,7 @@ using UnityEngine;
 public class yunkezuan : MonoBehaviour {
 	public int monsterSpeed;
     public bool coll=false;
+    private float time;
 	public virtual void Update () {
     float t = monsterSpeed*Time.deltaTime;
     transform.Translate(Vector3.down * t);
@@ -15,7 +16,6 @@ public class yunkezuan : MonoBehaviour {
 	}
 	public virtual void disappear(){
 	float number = 0.1f;
-	float time = 0 ;
 	monsterSpeed=-15;
 	if(Time.time >time ){
                 time=Time.time + number;

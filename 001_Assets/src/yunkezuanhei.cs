@@ -20,7 +20,8 @@ public class yunkezuanhei : MonoBehaviour {
     {Destroy (gameObject);
      Camera.main.GetComponent<AudioSource>().Stop();
      Camera.main.GetComponent<AudioSource>().volume = 1;
-     Camera.main.GetComponent<AudioSource>().PlayOneShot(music2);
+     Camera.main.GetComponent<AudioSource>().clip=music2;
+     Camera.main.GetComponent<AudioSource>().Play();
      Camera.main.GetComponent<AudioSource>().loop=true;
      disappear();
       }

@@ -38,7 +38,7 @@ public class boss1 : MonoBehaviour {
 			boss1paotong.bullettrue = true;
 			((bankScript)target.GetComponent(typeof(bankScript))).monsterSpeed = 0;
 		}
-		if (hp == 60)
+		if (hp <= 60)
 		{
 			Color color = gameObject.GetComponent<Renderer>().material.color;
 			color.g = 0;

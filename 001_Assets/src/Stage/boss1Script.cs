@@ -11,6 +11,7 @@ public class boss1Script : MonoBehaviour {
     public static int hp = 120;
     public int fireRate = 1;
 	private float nextFire;
+	private int phase;
 	public void Update()
 	{
 		float amtToMove = monsterSpeed * Time.deltaTime;
@@ -45,10 +46,10 @@ public class boss1Script : MonoBehaviour {
             clone = Instantiate(bullet3, transform.position, transform.rotation) as Rigidbody;
         }
 
-        if (hp < 100 && hp > 75) { monsterSpeed = 10; ; }
-        if (hp < 74 && hp > 50) { monsterSpeed = -10; }
-        if (hp < 49 && hp > 25) { monsterSpeed = 30; }
-        if (hp < 24 && hp > 1) { monsterSpeed = -30; }
+        if (hp < 100 && hp > 75 && phase != 1) { monsterSpeed = 10; phase = 1; }
+        if (hp < 74 && hp > 50 && phase != 2) { monsterSpeed = -10; phase = 2; }
+        if (hp < 49 && hp > 25 && phase != 3) { monsterSpeed = 30; phase = 3; }
+        if (hp < 24 && hp > 1 && phase != 4) { monsterSpeed = -30; phase = 4; }
         if(hp<0)
         Destroy(this.gameObject);
 	}

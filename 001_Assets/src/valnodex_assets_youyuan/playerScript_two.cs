@@ -16,9 +16,13 @@ public int bulletcheck;
 		public float fireRate = 0.1f;
 	private float nextFire;
 	
-void Update () 
+void Start () 
 	{
 		StartCoroutine(superm());
+	}
+	
+void Update () 
+	{
 		x= transform.position.x;
 		y= transform.position.y;
 		float moveX =config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
@@ -91,9 +95,11 @@ void Update ()
 	}
 	yield return new WaitForSeconds(3);
 	if(config.supermode)
+	{
 	Instantiate(playernone, transform.position, transform.rotation);
 	config.hp=0;
 	config.supermode=false;
+	}
 	Color resetColor = gameObject.GetComponent<Renderer>().material.color;
 	resetColor.r=1;
 	resetColor.g=1;

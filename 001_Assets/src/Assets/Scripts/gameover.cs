@@ -17,6 +17,8 @@ public class gameover : MonoBehaviour
 
     public float m_fScaleHeight;
 
+    private bool leaving;
+
     public gameover()
     {
         guiWidth = 960;
@@ -34,11 +36,11 @@ public class gameover : MonoBehaviour
         GUI.skin = customSkin;
         GUI.skin.label.fontSize = (int)Mathf.Round((float)(30.0 * (double)m_fScaleWidth));
         GUI.skin.button.fontSize = (int)Mathf.Round((float)(30.0 * (double)m_fScaleWidth));
-        if (GUI.Button(new Rect(250f * m_fScaleWidth, 240f * m_fScaleHeight, guiWidth * m_fScaleWidth, 40f * m_fScaleHeight), "Continue"))
+        if (GUI.Button(new Rect(250f * m_fScaleWidth, 240f * m_fScaleHeight, guiWidth * m_fScaleWidth, 40f * m_fScaleHeight), "Continue") && !leaving)
         {
             StartCoroutine(ctn());
         }
-        if (UADS.OPAD && GUI.Button(new Rect(250f * m_fScaleWidth, 340f * m_fScaleHeight, guiWidth * m_fScaleWidth, 40f * m_fScaleHeight), "Super Mode Continue"))
+        if (UADS.OPAD && GUI.Button(new Rect(250f * m_fScaleWidth, 340f * m_fScaleHeight, guiWidth * m_fScaleWidth, 40f * m_fScaleHeight), "Super Mode Continue") && !leaving)
         {
             config.qmode++;
             StartCoroutine(superctn());
@@ -93,6 +95,7 @@ public class gameover : MonoBehaviour
 
     public virtual IEnumerator ctn()
     {
+        leaving = true;
         Camera.main.SendMessage("fadeOut");
         yield return new WaitForSeconds(1f);
 
@@ -128,6 +131,7 @@ public class gameover : MonoBehaviour
 
     public virtual IEnumerator superctn()
     {
+        leaving = true;
         Camera.main.SendMessage("fadeOut");
         yield return new WaitForSeconds(1f);
 

@@ -45,7 +45,7 @@ public class jingyingbing1boss : MonoBehaviour
             this.monsterSpeed = 1;
         if (this.zuanyun)
             paotongzhixian.bullettrue = true;
-        if ((double)this.transform.position.y <= -20)
+        if ((double)this.transform.position.y <= -20 && this.hp >= 0)
         {
             stageconfig.boss11++;
             UnityEngine.Object.Destroy(this.gameObject);

@@ -44,8 +44,14 @@ public class stageconfig : MonoBehaviour
 	[NonSerialized]
 	public static int boss54;
 
+	private bool clearing;
+
 	public virtual void Update()
 	{
+		if (clearing)
+		{
+			return;
+		}
 		StartCoroutine(stage11());
 		StartCoroutine(stage12());
 		StartCoroutine(stage2());
@@ -74,6 +80,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss11 == 3)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 2);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -90,6 +97,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss12 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 3);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -107,6 +115,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss2 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 4);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -123,6 +132,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss22 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 5);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -140,6 +150,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss3 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 6);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -157,6 +168,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss32 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 7);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -177,6 +189,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss4 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 8);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -194,6 +207,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss42 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 9);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -212,6 +226,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss5 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 10);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -229,6 +244,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss52 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 11);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
@@ -246,6 +262,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss53 == 1)
 		{
+			clearing = true;
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);
 			Camera.main.SendMessage("fadeOut");
@@ -262,6 +279,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (boss54 == 1)
 		{
+			clearing = true;
 			PlayerPrefs.SetInt("stage", 12);
 			Camera.main.GetComponent<AudioSource>().Stop();
 			yield return new WaitForSeconds(2f);

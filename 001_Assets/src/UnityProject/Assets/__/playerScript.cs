@@ -37,7 +37,6 @@ public class playerScript : MonoBehaviour
 
 	public void Update()
 	{
-		StartCoroutine(superm());
 		x = base.transform.position.x;
 		y = base.transform.position.y;
 		float num = (float)config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
@@ -105,9 +104,9 @@ public class playerScript : MonoBehaviour
 		if (config.supermode)
 		{
 			Instantiate(playernone, base.transform.position, base.transform.rotation);
+			config.hp = 0;
+			config.supermode = false;
 		}
-		config.hp = 0;
-		config.supermode = false;
 		Color color10 = base.gameObject.GetComponent<Renderer>().material.color;
 		color10.r = 1f;
 		base.gameObject.GetComponent<Renderer>().material.color = color10;
@@ -136,5 +135,6 @@ public class playerScript : MonoBehaviour
 	public void Main()
 	{
 		hangersystem();
+		StartCoroutine(superm());
 	}
 }

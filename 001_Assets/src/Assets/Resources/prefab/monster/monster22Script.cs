@@ -10,6 +10,11 @@ public class monster22Script : MonoBehaviour
 
         float run_distin = monsterSpeed * Time.deltaTime;
         this.transform.Translate(Vector3.down * run_distin);
+
+        if (this.transform.position.y <= -20)
+        {
+            Destroy(gameObject);
+        }
     }
     void OnTriggerEnter(Collider otherObject)
     {
