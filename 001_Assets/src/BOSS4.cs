@@ -9,22 +9,21 @@ public class BOSS4 : MonoBehaviour {
 	public int hp;
 	public Rigidbody baozha;
 	public Transform target;
-	public int fireRate = 01;
+	public int fireRate = 1;
 	private float nextFire;
 	public void Update()
 	{
 		transform.Translate(Vector3.down * monsterSpeed * Time.deltaTime);
 		if (hp < 0)
 		{
-			Rigidbody clone;
-			clone = Instantiate(baozha,transform.position, transform.rotation) as Rigidbody;
+			Instantiate(baozha,transform.position, transform.rotation);
 			stageconfig.boss42++;
 			Destroy(gameObject);
 		}
 		if (transform.position.y <= 11)
 		{
 						zhangai.monsterSpeed=0;
-			((bankScript) target.GetComponent (typeof(bankScript))).monsterSpeed=0;
+			target.GetComponent<bankScript>().monsterSpeed=0;
             monsterSpeed = 0;
 			StartCoroutine(xianlu());
 			Debug.Log ("4546546");

@@ -19,8 +19,7 @@ public class BOSS5 : MonoBehaviour {
 	
 		if (hp < 0)
 		{
-			Rigidbody clone;
-			clone = Instantiate(baozha,transform.position, transform.rotation) as Rigidbody;
+			Instantiate(baozha,transform.position, transform.rotation);
 			stageconfig.boss52++;
 			Destroy(gameObject);
 		}

@@ -50,7 +50,7 @@ public class InstantiateMonster : MonoBehaviour
         {
             load++;
             UnityEngine.Object.Instantiate(tips2, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
-            UnityEngine.Object.Instantiate(moster11, new Vector3((float)(-10), (float)20, 0f), Quaternion.identity);
+            UnityEngine.Object.Instantiate(moster11, new Vector3(-10, 20, 0f), Quaternion.identity);
         }
         if (sence == 3 && load == 3)
         {

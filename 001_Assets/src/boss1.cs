@@ -26,8 +26,7 @@ public class boss1 : MonoBehaviour {
 		transform.Translate(Vector3.down* amtToMove);
 		if (hp < 0)
 		{
-			Rigidbody clone;
-			clone = Instantiate(baozha,transform.position, transform.rotation) as Rigidbody;
+			Instantiate(baozha,transform.position, transform.rotation);
 			
 			stageconfig.boss12++;
 			Destroy(gameObject);
@@ -36,7 +35,7 @@ public class boss1 : MonoBehaviour {
 		{
 			monsterSpeed = 0;
 			boss1paotong.bullettrue = true;
-			((bankScript)target.GetComponent(typeof(bankScript))).monsterSpeed = 0;
+			target.GetComponent<bankScript>().monsterSpeed = 0;
 		}
 		if (hp <= 60)
 		{

@@ -40,10 +40,9 @@ public class boss1Script : MonoBehaviour {
         {
             nextFire = Time.time + fireRate;
             fireRate = 1;
-            Rigidbody clone;
-            clone = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
-            clone = Instantiate(bullet2, transform.position, transform.rotation) as Rigidbody;
-            clone = Instantiate(bullet3, transform.position, transform.rotation) as Rigidbody;
+            Instantiate(bullet, transform.position, transform.rotation);
+            Instantiate(bullet2, transform.position, transform.rotation);
+            Instantiate(bullet3, transform.position, transform.rotation);
         }
 
         if (hp < 100 && hp > 75 && phase != 1) { monsterSpeed = 10; phase = 1; }

@@ -17,8 +17,7 @@ public class boss1paotonggenzong : MonoBehaviour {
 				{
 						nextFire = Time.time + fireRate;
 
-						Rigidbody clone;
-						clone = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+						Instantiate(bullet, transform.position, transform.rotation);
 				}
 				}
 		}

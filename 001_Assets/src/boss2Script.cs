@@ -27,8 +27,7 @@ public class boss2Script : MonoBehaviour {
 
 		if (hp < 0)
 		{
-			Rigidbody clone;
-			clone = Instantiate(baozha,transform.position, transform.rotation) as Rigidbody;
+			Instantiate(baozha,transform.position, transform.rotation);
 			stageconfig.boss22++;
 			Destroy(gameObject);
 		}

@@ -8,7 +8,7 @@ public class boss2cofig : MonoBehaviour {
 		if(transform.position.y<=18)
 		{
 			 
-			((bankScript) target.GetComponent (typeof(bankScript))).monsterSpeed=0;
+			target.GetComponent<bankScript>().monsterSpeed=0;
 			zhangai.monsterSpeed = 0;
 		}
     }

@@ -25,8 +25,7 @@ public class boss32 : MonoBehaviour {
 			ptshitou.bullettrue=true;
 		}
 				if (hp < 0) {
-						Rigidbody clone;
-						clone = Instantiate (baozha, transform.position, transform.rotation) as Rigidbody;
+						Instantiate (baozha, transform.position, transform.rotation);
 						stageconfig.boss32++;
 						zacenai.des = true;
 						Destroy (gameObject);

@@ -42,8 +42,7 @@ public class boss3zidan : MonoBehaviour {
 			monsterSpeed_x*=-0.99f;
 
 		if (otherObject.gameObject.tag == "dashixia") {
-						Rigidbody clone;
-						clone = Instantiate (baozha, transform.position, transform.rotation) as Rigidbody;
+						Instantiate (baozha, transform.position, transform.rotation);
 						Destroy (gameObject);
 				}
 	}

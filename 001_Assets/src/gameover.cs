@@ -26,16 +26,11 @@ public class gameover : MonoBehaviour
         m_fScreenHeight = 540f;
     }
 
-    public virtual void Start()
-    {
-        Component component = base.gameObject.GetComponent("UADS");
-    }
-
     public virtual void OnGUI()
     {
         GUI.skin = customSkin;
-        GUI.skin.label.fontSize = (int)Mathf.Round((float)(30.0 * (double)m_fScaleWidth));
-        GUI.skin.button.fontSize = (int)Mathf.Round((float)(30.0 * (double)m_fScaleWidth));
+        GUI.skin.label.fontSize = (int)Mathf.Round(30 * m_fScaleWidth);
+        GUI.skin.button.fontSize = (int)Mathf.Round(30 * m_fScaleWidth);
         if (GUI.Button(new Rect(250f * m_fScaleWidth, 240f * m_fScaleHeight, guiWidth * m_fScaleWidth, 40f * m_fScaleHeight), "Continue") && !leaving)
         {
             StartCoroutine(ctn());
@@ -79,8 +74,8 @@ public class gameover : MonoBehaviour
             Application.LoadLevel(0);
         }
 
-        m_fScaleWidth = (float)Mathf.Round((float)Screen.width) / m_fScreenWidth;
-        m_fScaleHeight = (float)Mathf.Round((float)Screen.height) / m_fScreenHeight;
+        m_fScaleWidth = Mathf.Round(Screen.width) / m_fScreenWidth;
+        m_fScaleHeight = Mathf.Round(Screen.height) / m_fScreenHeight;
     }
 
     public virtual void Update()

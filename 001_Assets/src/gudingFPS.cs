@@ -10,7 +10,7 @@ public class gudingFPS : MonoBehaviour
 
     public virtual void Awake()
     {
-        Application.targetFrameRate = (int)60;
+        Application.targetFrameRate = 60;
     }
 
     public virtual void Main()

@@ -25,12 +25,12 @@ public class hanger : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
-        if ((double)this.transform.position.y > (double)this.screen)
-            this.transform.Translate(Vector3.down * (float)(hanger.outSpeed) * Time.deltaTime);
-        if ((double)this.transform.position.y <= (double)this.screen)
+        float num = this.monsterSpeed * Time.deltaTime;
+        if (this.transform.position.y > this.screen)
+            this.transform.Translate(Vector3.down * hanger.outSpeed * Time.deltaTime);
+        if (this.transform.position.y <= this.screen)
             this.transform.Translate(Vector3.down * num);
-        if ((double)this.transform.position.y <= (double)this.dis)
+        if (this.transform.position.y <= this.dis)
             UnityEngine.Object.Destroy(this.gameObject);
     }
 

@@ -28,16 +28,15 @@ public class j2bpaotong : MonoBehaviour
 
     public virtual void Update()
     {
-        int num = 0;
-        if ((double)this.transform.position.y <= 17.7000007629395 && (double)Time.time > (double)this.nextFire && j2bpaotong.bullettrue)
+        if (this.transform.position.y <= 17.7f && Time.time > this.nextFire && j2bpaotong.bullettrue)
         {
             this.nextFire = Time.time + this.fireRate;
-            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
             this.num++;
         }
-        if ((int)this.num == 4)
+        if (this.num == 4)
            this.fireRate = 1;
-        if ((int)this.num == 5)
+        if (this.num == 5)
         {
             this.fireRate = 0.2f;
             this.num = 0;

@@ -28,24 +28,23 @@ public class j3bpaotong : MonoBehaviour
 
     public virtual void Update()
     {
-        int num = 0;
-        if ((double)this.transform.position.y <= 17.7000007629395 && (double)Time.time > (double)this.nextFire && j3bpaotong.bullettrue)
+        if (this.transform.position.y <= 17.7f && Time.time > this.nextFire && j3bpaotong.bullettrue)
         {
             this.nextFire = Time.time + this.fireRate;
-            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
         }
-        if ((double)this.transform.position.y <= 17)
+        if (this.transform.position.y <= 17)
         {
-            if ((double)this.transform.position.y > 9)
-                this.transform.Rotate(0f, 0f, (float)30 * Time.deltaTime);
+            if (this.transform.position.y > 9)
+                this.transform.Rotate(0f, 0f, 30 * Time.deltaTime);
         }
-        if ((double)this.transform.position.y <= 8)
+        if (this.transform.position.y <= 8)
         {
-            if ((double)this.transform.position.y > 4)
-                this.transform.Rotate(0f, 0f, (float)50 * Time.deltaTime);
+            if (this.transform.position.y > 4)
+                this.transform.Rotate(0f, 0f, 50 * Time.deltaTime);
         }
-        if ((double)this.transform.position.y <= 3)
-            this.transform.Rotate(0f, 0f, (float)70 * Time.deltaTime);
+        if (this.transform.position.y <= 3)
+            this.transform.Rotate(0f, 0f, 70 * Time.deltaTime);
     }
 
     public virtual void OnTriggerEnter(Collider otherObject)

@@ -22,22 +22,22 @@ public class jiashi2 : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(jiashi2.monsterSpeed) * Time.deltaTime;
-        if ((double)this.transform.position.y > 25)
-            this.transform.Translate(Vector3.down * (float)10 * Time.deltaTime);
-        if ((double)this.transform.position.y <= 25)
+        float num = jiashi2.monsterSpeed * Time.deltaTime;
+        if (this.transform.position.y > 25)
+            this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
+        if (this.transform.position.y <= 25)
             this.transform.Translate(Vector3.down * num);
-        if ((double)this.transform.position.y < (double)playerScript.y + 10 || (double)this.transform.position.y < (double)playerScript_two.y + 10)
+        if (this.transform.position.y < playerScript.y + 10 || this.transform.position.y < playerScript_two.y + 10)
             this.peng = true;
         if (this.peng && this.left)
-            this.transform.Translate(Vector3.right * (float)(this.pengSpeed) * Time.deltaTime);
+            this.transform.Translate(Vector3.right * this.pengSpeed * Time.deltaTime);
         if (this.peng && this.right)
-            this.transform.Translate(Vector3.left * (float)(this.pengSpeed) * Time.deltaTime);
-        if ((double)this.transform.position.y < -30)
+            this.transform.Translate(Vector3.left * this.pengSpeed * Time.deltaTime);
+        if (this.transform.position.y < -30)
             UnityEngine.Object.Destroy(this.gameObject);
-        if ((double)this.transform.position.x < -100)
+        if (this.transform.position.x < -100)
             UnityEngine.Object.Destroy(this.gameObject);
-        if ((double)this.transform.position.x > 100)
+        if (this.transform.position.x > 100)
             UnityEngine.Object.Destroy(this.gameObject);
     }
 

@@ -22,15 +22,15 @@ public class jiashiboss : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        float num = this.monsterSpeed * Time.deltaTime;
         this.transform.Translate(Vector3.down * num);
-        if ((double)this.transform.position.y < 10)
+        if (this.transform.position.y < 10)
             this.peng = true;
         if (this.peng && this.left)
-            this.transform.Translate(Vector3.right * (float)(this.pengSpeed) * Time.deltaTime);
+            this.transform.Translate(Vector3.right * this.pengSpeed * Time.deltaTime);
         if (this.peng && this.right)
-            this.transform.Translate(Vector3.left * (float)(this.pengSpeed) * Time.deltaTime);
-        if ((double)this.transform.position.y < -20)
+            this.transform.Translate(Vector3.left * this.pengSpeed * Time.deltaTime);
+        if (this.transform.position.y < -20)
             this.monsterSpeed = 0;
     }
 

@@ -23,13 +23,11 @@ public class jiasu : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
-        this.transform.Translate(Vector3.down * (float)10 * Time.deltaTime);
-        if ((double)this.transform.position.y <= 20)
+        this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
+        if (this.transform.position.y <= 20)
         {
             jiashi2.monsterSpeed = this.bspeed;
-            bankScript bankScript = this.target.GetComponent(typeof(bankScript)) as bankScript;
-            bankScript.monsterSpeed = this.bspeed - 2;
+            this.target.GetComponent<bankScript>().monsterSpeed = this.bspeed - 2;
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }

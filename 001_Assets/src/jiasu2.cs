@@ -23,9 +23,8 @@ public class jiasu2 : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
-        this.transform.Translate(Vector3.down * (float)10 * Time.deltaTime);
-        if ((double)this.transform.position.y <= 20)
+        this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
+        if (this.transform.position.y <= 20)
         {
             paolp35.outSpeed = 35;
             UnityEngine.Object.Destroy(this.gameObject);

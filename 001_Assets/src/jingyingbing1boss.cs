@@ -30,22 +30,22 @@ public class jingyingbing1boss : MonoBehaviour
     {
         if (this.reast)
         {
-            this.hp = (int)30;
+            this.hp = 30;
             this.reast = false;
         }
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        float num = this.monsterSpeed * Time.deltaTime;
         this.transform.Translate(Vector3.down * num);
-        if ((double)this.hp < 0)
+        if (this.hp < 0)
         {
-            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
             stageconfig.boss11++;
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        if ((double)this.transform.position.y <= 15)
+        if (this.transform.position.y <= 15)
             this.monsterSpeed = 1;
         if (this.zuanyun)
             paotongzhixian.bullettrue = true;
-        if ((double)this.transform.position.y <= -20 && this.hp >= 0)
+        if (this.transform.position.y <= -20 && this.hp >= 0)
         {
             stageconfig.boss11++;
             UnityEngine.Object.Destroy(this.gameObject);

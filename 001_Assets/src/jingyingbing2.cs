@@ -24,22 +24,22 @@ public class jingyingbing2 : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        float num = this.monsterSpeed * Time.deltaTime;
         this.transform.Translate(Vector3.down * num);
-        if ((double)this.hp < 0)
+        if (this.hp < 0)
         {
-            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        if ((double)this.transform.position.y <= 15)
+        if (this.transform.position.y <= 15)
         {
             this.monsterSpeed = 0;
             j2paotong.bullettrue = true;
             this.StartCoroutine(this.xianlu());
         }
-        if ((double)Time.time > (double)this.nextFire)
+        if (Time.time > this.nextFire)
             this.nextFire = Time.time + this.fireRate;
-        if ((double)this.transform.position.y <= -20)
+        if (this.transform.position.y <= -20)
             UnityEngine.Object.Destroy(this.gameObject);
     }
 
@@ -55,13 +55,13 @@ public class jingyingbing2 : MonoBehaviour
 
     public virtual IEnumerator xianlu()
     {
-        float amtToMove_X = (float)(13) * Time.deltaTime;
-        if ((double)this.transform.position.x > playerScript.x)
+        float amtToMove_X = 13 * Time.deltaTime;
+        if (this.transform.position.x > playerScript.x)
         {
             yield return new WaitForSeconds(0.2f);
             this.transform.Translate(Vector3.left * amtToMove_X);
         }
-        if ((double)this.transform.position.x < playerScript.x)
+        if (this.transform.position.x < playerScript.x)
         {
             yield return new WaitForSeconds(0.2f);
             this.transform.Translate(Vector3.right * amtToMove_X);

@@ -26,26 +26,25 @@ public class jingyingbing2boss : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = (float)(this.monsterSpeed) * Time.deltaTime;
+        float num = this.monsterSpeed * Time.deltaTime;
         this.transform.Translate(Vector3.down * num);
-        if ((double)this.hp < 0)
+        if (this.hp < 0)
         {
-            Rigidbody rigidbody = UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
             stageconfig.boss2++;
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        if ((double)this.transform.position.y <= 15)
+        if (this.transform.position.y <= 15)
         {
             zhangai.monsterSpeed = 0;
-            bankScript bankScript = this.target.GetComponent(typeof(bankScript)) as bankScript;
-            bankScript.monsterSpeed = 0;
+            this.target.GetComponent<bankScript>().monsterSpeed = 0;
             this.monsterSpeed = 0;
             j2bpaotong.bullettrue = true;
             this.StartCoroutine(this.xianlu());
         }
-        if ((double)Time.time > (double)this.nextFire)
+        if (Time.time > this.nextFire)
             this.nextFire = Time.time + this.fireRate;
-        if ((double)this.transform.position.y <= -20)
+        if (this.transform.position.y <= -20)
             UnityEngine.Object.Destroy(this.gameObject);
     }
 
@@ -61,15 +60,15 @@ public class jingyingbing2boss : MonoBehaviour
 
     public virtual IEnumerator xianlu()
     {
-        float amtToMove_X = (float)(13) * Time.deltaTime;
+        float amtToMove_X = 13 * Time.deltaTime;
         if (config.hanger == 0)
         {
-            if ((double)this.transform.position.x > playerScript.x)
+            if (this.transform.position.x > playerScript.x)
             {
                 yield return new WaitForSeconds(0.2f);
                 this.transform.Translate(Vector3.left * amtToMove_X);
             }
-            if ((double)this.transform.position.x < playerScript.x)
+            if (this.transform.position.x < playerScript.x)
             {
                 yield return new WaitForSeconds(0.2f);
                 this.transform.Translate(Vector3.right * amtToMove_X);
@@ -77,14 +76,14 @@ public class jingyingbing2boss : MonoBehaviour
         }
         else
         {
-            if ((int)config.hanger > 0)
+            if (config.hanger > 0)
             {
-                if ((double)this.transform.position.x > playerScript_two.x)
+                if (this.transform.position.x > playerScript_two.x)
                 {
                     yield return new WaitForSeconds(0.2f);
                     this.transform.Translate(Vector3.left * amtToMove_X);
                 }
-                if ((double)this.transform.position.x < playerScript_two.x)
+                if (this.transform.position.x < playerScript_two.x)
                 {
                     yield return new WaitForSeconds(0.2f);
                     this.transform.Translate(Vector3.right * amtToMove_X);

@@ -8,8 +8,7 @@ public class lookplayer : MonoBehaviour {
 	void Update () 
 	{
 		Vector3 lockPosition = target.position - transform.position;
-		Quaternion rotação = Quaternion.LookRotation(lockPosition);
-		transform.rotation = rotação;
+		transform.rotation = Quaternion.LookRotation(lockPosition);
 	}
 
 

@@ -32,8 +32,7 @@ public class moster12Script : MonoBehaviour
                 // 睡眠时间， 暂停时间
 
                 fireRate = 1;//发射子弹篮孩子
-                Rigidbody clone;
-                clone = Instantiate(bullet, this.transform.position, this.transform.rotation) as Rigidbody;
+                Instantiate(bullet, this.transform.position, this.transform.rotation);
             }
 
         }

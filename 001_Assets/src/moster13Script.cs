@@ -26,8 +26,7 @@ public class moster13Script : MonoBehaviour
 
         if (hp < 0)
         {
-            Rigidbody clonee;
-            clonee = Instantiate(baozha, this.transform.position, this.transform.rotation) as Rigidbody;
+            Instantiate(baozha, this.transform.position, this.transform.rotation);
             Destroy(gameObject);
         }
         if (this.transform.position.y <= 15)

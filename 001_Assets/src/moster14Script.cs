@@ -28,8 +28,7 @@ public class moster14Script : MonoBehaviour
 
         if (hp < 0)
         {
-            Rigidbody clonee;
-            clonee = Instantiate(baozha, this.transform.position, this.transform.rotation) as Rigidbody;
+            Instantiate(baozha, this.transform.position, this.transform.rotation);
             stageconfig.boss5++;
             Destroy(gameObject);
         }
@@ -62,8 +61,7 @@ public class moster14Script : MonoBehaviour
                 monsterSpeed = 0;
                 nextFire = Time.time + fireRate;
                 fireRate = 0.02f;
-                Rigidbody clone;
-                clone = Instantiate(bullet, this.transform.position, this.transform.rotation) as Rigidbody;
+                Instantiate(bullet, this.transform.position, this.transform.rotation);
                 if (bulletpre == 0)
                 {
                     mbx = mbx+excursion;

@@ -24,8 +24,7 @@ public class moster15Script : MonoBehaviour
                 monsterSpeed = 7;
                 nextFire = Time.time + fireRate;
                 fireRate = 1;//发射子弹篮孩子
-                Rigidbody clone;
-                clone = Instantiate(bullet, this.transform.position, this.transform.rotation) as Rigidbody;
+                Instantiate(bullet, this.transform.position, this.transform.rotation);
             }
         }
 

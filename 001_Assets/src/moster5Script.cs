@@ -23,8 +23,7 @@ public class moster5Script : MonoBehaviour
         }
         if (hp < 0)
         {
-            Rigidbody clone;
-            clone = Instantiate(bullet, this.transform.position, this.transform.rotation) as Rigidbody;
+            Instantiate(bullet, this.transform.position, this.transform.rotation);
             Destroy(gameObject);
         }
 

@@ -52,8 +52,7 @@ public class mosterTest1 : MonoBehaviour
                 nextFire = Time.time + fireRate;
                 fireRate = 0.01f;
                 mby = -17;
-                Rigidbody clone;
-                clone = Instantiate(bullet, this.transform.position, this.transform.rotation) as Rigidbody;
+                Instantiate(bullet, this.transform.position, this.transform.rotation);
                 if (bulletpre == 0) { mbx = mbx + 8;}
                 if (bulletpre == 1){ mbx = mbx - 3;}
             }

@@ -21,19 +21,18 @@ public class paolp : MonoBehaviour
 
 	public void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
+		float num = monsterSpeed * Time.deltaTime;
 		base.transform.Translate(Vector3.down * num);
-		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire))
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire)
 		{
-			Rigidbody rigidbody = bullet;
-			nextFire = Time.time + (float)fireRate;
-			Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+			nextFire = Time.time + fireRate;
+			Instantiate(bullet, base.transform.position, base.transform.rotation);
 		}
 		if (base.transform.position.y <= -20f)
 		{
 			Destroy(base.gameObject);
 		}
-		if ((float)hp < 0f)
+		if (hp < 0)
 		{
 			Instantiate(baozha, base.transform.position, base.transform.rotation);
 			Destroy(base.gameObject);

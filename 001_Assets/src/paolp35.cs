@@ -28,20 +28,20 @@ public class paolp35 : MonoBehaviour
 
 	public void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		if (base.transform.position.y > (float)screen)
+		float num = monsterSpeed * Time.deltaTime;
+		if (base.transform.position.y > screen)
 		{
-			base.transform.Translate(Vector3.down * (float)outSpeed * Time.deltaTime);
+			base.transform.Translate(Vector3.down * outSpeed * Time.deltaTime);
 		}
-		if (base.transform.position.y <= (float)screen)
+		if (base.transform.position.y <= screen)
 		{
 			base.transform.Translate(Vector3.down * num);
 		}
-		if (base.transform.position.y <= (float)dis)
+		if (base.transform.position.y <= dis)
 		{
 			Destroy(base.gameObject);
 		}
-		if ((float)hp < 0f)
+		if (hp < 0)
 		{
 			Instantiate(baozha, base.transform.position, base.transform.rotation);
 			Destroy(base.gameObject);

@@ -17,11 +17,10 @@ public class paotong2b : MonoBehaviour
 
 	public void Update()
 	{
-		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire) && bullettrue)
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
-			Rigidbody rigidbody = bullet;
-			nextFire = Time.time + (float)fireRate;
-			Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+			nextFire = Time.time + fireRate;
+			Instantiate(bullet, base.transform.position, base.transform.rotation);
 		}
 	}
 

@@ -22,11 +22,10 @@ public class paotongzhixian : MonoBehaviour
 	public void Update()
 	{
 		hp = 0;
-		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire) && bullettrue)
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
-			Rigidbody rigidbody = bullet;
-			nextFire = Time.time + (float)fireRate;
-			tempBullet = Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+			nextFire = Time.time + fireRate;
+			tempBullet = Instantiate(bullet, base.transform.position, base.transform.rotation);
 		}
 	}
 

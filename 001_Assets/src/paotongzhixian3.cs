@@ -19,11 +19,10 @@ public class paotongzhixian3 : MonoBehaviour
 
 	public void Update()
 	{
-		if (base.transform.position.y <= 17.7f && !(Time.time <= nextFire) && bullettrue)
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
-			Rigidbody rigidbody = bullet;
 			nextFire = Time.time + fireRate;
-			Instantiate(rigidbody, base.transform.position, base.transform.rotation);
+			Instantiate(bullet, base.transform.position, base.transform.rotation);
 			num++;
 		}
 		if (num >= 4)

@@ -14,7 +14,7 @@ public class piaoR : MonoBehaviour
 
 	public void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
+		float num = monsterSpeed * Time.deltaTime;
 		base.transform.Translate(Vector3.down * num);
 		if (base.transform.position.y <= -100f)
 		{

@@ -39,8 +39,8 @@ public class playerScript : MonoBehaviour
 	{
 		x = base.transform.position.x;
 		y = base.transform.position.y;
-		float num = (float)config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
-		float num2 = (float)config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
+		float num = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
+		float num2 = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
 		base.transform.Translate(Vector3.right * num);
 		base.transform.Translate(Vector3.up * num2);
 		if (cancontrol && Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
@@ -73,11 +73,11 @@ public class playerScript : MonoBehaviour
 			base.transform.position = position4;
 		}
 		Timer = (int)Time.time;
-		if ((float)config.hp < 0f && config.supermode)
+		if (config.hp < 0 && config.supermode)
 		{
 			config.hp = 0;
 		}
-		if ((float)config.hp < 0f && !config.supermode)
+		if (config.hp < 0 && !config.supermode)
 		{
 			config.dead++;
 			Destroy(base.gameObject);
@@ -92,13 +92,9 @@ public class playerScript : MonoBehaviour
 		{
 			Color color = base.gameObject.GetComponent<Renderer>().material.color;
 			color.r = 1f;
+			color.g = 1f;
+			color.b = 1f;
 			base.gameObject.GetComponent<Renderer>().material.color = color;
-			Color color4 = base.gameObject.GetComponent<Renderer>().material.color;
-			color4.g = 1f;
-			base.gameObject.GetComponent<Renderer>().material.color = color4;
-			Color color7 = base.gameObject.GetComponent<Renderer>().material.color;
-			color7.b = 1f;
-			base.gameObject.GetComponent<Renderer>().material.color = color7;
 		}
 		yield return new WaitForSeconds(3f);
 		if (config.supermode)
@@ -107,15 +103,11 @@ public class playerScript : MonoBehaviour
 			config.hp = 0;
 			config.supermode = false;
 		}
-		Color color10 = base.gameObject.GetComponent<Renderer>().material.color;
-		color10.r = 1f;
-		base.gameObject.GetComponent<Renderer>().material.color = color10;
-		Color color13 = base.gameObject.GetComponent<Renderer>().material.color;
-		color13.g = 1f;
-		base.gameObject.GetComponent<Renderer>().material.color = color13;
-		Color color16 = base.gameObject.GetComponent<Renderer>().material.color;
-		color16.b = 1f;
-		base.gameObject.GetComponent<Renderer>().material.color = color16;
+		Color resetColor = base.gameObject.GetComponent<Renderer>().material.color;
+		resetColor.r = 1f;
+		resetColor.g = 1f;
+		resetColor.b = 1f;
+		base.gameObject.GetComponent<Renderer>().material.color = resetColor;
 	}
 
 	public void hangersystem()

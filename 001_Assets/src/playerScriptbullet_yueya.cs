@@ -15,8 +15,7 @@ public int bulletcheck;
 	 if ((Input.touchCount > 0 && Time.time > nextFire) || (Input.GetAxis("Fire1") != 0 && Time.time > nextFire)) 
 		 {
 			nextFire = Time.time + fireRate;
-			 Rigidbody project = null;      
-			 project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+			Instantiate(bullet, transform.position, transform.rotation);
 			GetComponent<AudioSource>().PlayOneShot(shoot);
 			}
 			Timer = (int)Time.time;

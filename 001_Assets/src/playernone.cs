@@ -32,8 +32,8 @@ public class playernone : MonoBehaviour
 		Destroy(base.gameObject);
 		x = base.transform.position.x;
 		y = base.transform.position.y;
-		float num = (float)config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
-		float num2 = (float)config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
+		float num = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
+		float num2 = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
 		base.transform.Translate(Vector3.right * num);
 		base.transform.Translate(Vector3.up * num2);
 		if (base.transform.position.x >= 22f)
@@ -61,7 +61,7 @@ public class playernone : MonoBehaviour
 			base.transform.position = position4;
 		}
 		Timer = (int)Time.time;
-		if ((float)config.hp < 0f && !config.supermode)
+		if (config.hp < 0 && !config.supermode)
 		{
 			Destroy(base.gameObject);
 			Instantiate(baozha, base.transform.position, base.transform.rotation);

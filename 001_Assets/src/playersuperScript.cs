@@ -49,19 +49,17 @@ public Rigidbody bullet;
 		if (Input.GetKey("j") && Time.time > nextFire) 
 		{
 			nextFire = Time.time + fireRate;
-			Rigidbody project=null;
-			Rigidbody project2=null;
 
 				if(bulletcheck==0)
 				{
 				fireRate=0.5f;
-				project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody; 
+				Instantiate(bullet, transform.position, transform.rotation);
 
 				}
 				if(bulletcheck==1)
 				{
 				fireRate=0.5f;
-				project2 = Instantiate(bomb, transform.position, transform.rotation) as Rigidbody; 
+				Instantiate(bomb, transform.position, transform.rotation);
 
 				}
 				

@@ -13,9 +13,7 @@ public Rigidbody bullet;
 		if (transform.position.y<=17.7f&&Time.time > nextFire&&bullettrue)
 		{
 			nextFire = Time.time + fireRate;
-			Rigidbody project = null;  
-
-      		 project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+			Instantiate(bullet, transform.position, transform.rotation);
 		}
 		
 

@@ -19,9 +19,7 @@ public int fireRate=1;
 		if (transform.position.y<=17.7f&&Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
-			Rigidbody project = null;  
-
-      		 project = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+			Instantiate(bullet, transform.position, transform.rotation);
 		}
 		if(transform.position.y <=-20)
 		Destroy(gameObject);

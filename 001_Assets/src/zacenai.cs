@@ -3,8 +3,7 @@ using UnityEngine;
 public class zacenai : MonoBehaviour {
 	public static bool des=false;
 	public virtual void Update () {
-	bool a =true;
-	if(des==a)
+	if(des)
 	Destroy (gameObject);
 }
 	public virtual void OnTriggerEnter(Collider otherObject) {

@@ -35,8 +35,8 @@ public class ADgameover : MonoBehaviour
             }
         }
 
-        m_fScaleWidth = Mathf.Round((float)Screen.width) / m_fScreenWidth;
-        m_fScaleHeight = Mathf.Round((float)Screen.height) / m_fScreenHeight;
+        m_fScaleWidth = Mathf.Round(Screen.width) / m_fScreenWidth;
+        m_fScaleHeight = Mathf.Round(Screen.height) / m_fScreenHeight;
     }
     
     private void HandleShowResult(ShowResult result)

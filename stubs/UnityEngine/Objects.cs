@@ -69,8 +69,6 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
 
         // Calls the method, public or not, on each script of the object.
         public void SendMessage(string methodName, object value = null)
@@ -97,8 +95,6 @@ namespace UnityEngine
         internal bool alive => Engine.objects.Contains(gameObject) && gameObject.components.Contains(this);
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public Component GetComponent(string type) => gameObject.GetComponent(type);
         public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
     }
 
