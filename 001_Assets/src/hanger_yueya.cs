@@ -25,11 +25,11 @@ public class hanger_yueya : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = this.monsterSpeed * Time.deltaTime;
+        float amtToMove = this.monsterSpeed * Time.deltaTime;
         if (this.transform.position.y > this.screen)
             this.transform.Translate(Vector3.down * hanger_yueya.outSpeed * Time.deltaTime);
         if (this.transform.position.y <= this.screen)
-            this.transform.Translate(Vector3.down * num);
+            this.transform.Translate(Vector3.down * amtToMove);
         if (this.transform.position.y <= this.dis)
             UnityEngine.Object.Destroy(this.gameObject);
     }

@@ -22,11 +22,11 @@ public class jiashi2 : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = jiashi2.monsterSpeed * Time.deltaTime;
+        float amtToMove = jiashi2.monsterSpeed * Time.deltaTime;
         if (this.transform.position.y > 25)
             this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
         if (this.transform.position.y <= 25)
-            this.transform.Translate(Vector3.down * num);
+            this.transform.Translate(Vector3.down * amtToMove);
         if (this.transform.position.y < playerScript.y + 10 || this.transform.position.y < playerScript_two.y + 10)
             this.peng = true;
         if (this.peng && this.left)

@@ -22,8 +22,8 @@ public class jiashiboss : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = this.monsterSpeed * Time.deltaTime;
-        this.transform.Translate(Vector3.down * num);
+        float amtToMove = this.monsterSpeed * Time.deltaTime;
+        this.transform.Translate(Vector3.down * amtToMove);
         if (this.transform.position.y < 10)
             this.peng = true;
         if (this.peng && this.left)

@@ -33,8 +33,8 @@ public class jingyingbing1boss : MonoBehaviour
             this.hp = 30;
             this.reast = false;
         }
-        float num = this.monsterSpeed * Time.deltaTime;
-        this.transform.Translate(Vector3.down * num);
+        float amtToMove = this.monsterSpeed * Time.deltaTime;
+        this.transform.Translate(Vector3.down * amtToMove);
         if (this.hp < 0)
         {
             UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);

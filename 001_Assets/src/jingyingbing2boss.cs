@@ -26,8 +26,8 @@ public class jingyingbing2boss : MonoBehaviour
 
     public virtual void Update()
     {
-        float num = this.monsterSpeed * Time.deltaTime;
-        this.transform.Translate(Vector3.down * num);
+        float amtToMove = this.monsterSpeed * Time.deltaTime;
+        this.transform.Translate(Vector3.down * amtToMove);
         if (this.hp < 0)
         {
             UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);

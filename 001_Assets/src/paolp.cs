@@ -21,8 +21,8 @@ public class paolp : MonoBehaviour
 
 	public void Update()
 	{
-		float num = monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float amtToMove = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * amtToMove);
 		if (base.transform.position.y <= 17.7f && Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;

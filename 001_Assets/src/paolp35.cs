@@ -28,14 +28,14 @@ public class paolp35 : MonoBehaviour
 
 	public void Update()
 	{
-		float num = monsterSpeed * Time.deltaTime;
+		float amtToMove = monsterSpeed * Time.deltaTime;
 		if (base.transform.position.y > screen)
 		{
 			base.transform.Translate(Vector3.down * outSpeed * Time.deltaTime);
 		}
 		if (base.transform.position.y <= screen)
 		{
-			base.transform.Translate(Vector3.down * num);
+			base.transform.Translate(Vector3.down * amtToMove);
 		}
 		if (base.transform.position.y <= dis)
 		{

@@ -14,8 +14,8 @@ public class piaoR : MonoBehaviour
 
 	public void Update()
 	{
-		float num = monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float amtToMove = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * amtToMove);
 		if (base.transform.position.y <= -100f)
 		{
 			Destroy(base.gameObject);

@@ -39,10 +39,10 @@ public class playerScript : MonoBehaviour
 	{
 		x = base.transform.position.x;
 		y = base.transform.position.y;
-		float num = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
-		float num2 = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
-		base.transform.Translate(Vector3.right * num);
-		base.transform.Translate(Vector3.up * num2);
+		float moveX = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
+		float moveY = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
+		base.transform.Translate(Vector3.right * moveX);
+		base.transform.Translate(Vector3.up * moveY);
 		if (cancontrol && Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
 		{
 			Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
@@ -56,21 +56,21 @@ public class playerScript : MonoBehaviour
 		}
 		if (base.transform.position.x <= -22f)
 		{
-			Vector3 position2 = base.transform.position;
-			position2.x = -22f;
-			base.transform.position = position2;
+			Vector3 position = base.transform.position;
+			position.x = -22f;
+			base.transform.position = position;
 		}
 		if (base.transform.position.y <= -16f)
 		{
-			Vector3 position3 = base.transform.position;
-			position3.y = -16f;
-			base.transform.position = position3;
+			Vector3 position = base.transform.position;
+			position.y = -16f;
+			base.transform.position = position;
 		}
 		if (base.transform.position.y >= 14f)
 		{
-			Vector3 position4 = base.transform.position;
-			position4.y = 14f;
-			base.transform.position = position4;
+			Vector3 position = base.transform.position;
+			position.y = 14f;
+			base.transform.position = position;
 		}
 		Timer = (int)Time.time;
 		if (config.hp < 0 && config.supermode)
