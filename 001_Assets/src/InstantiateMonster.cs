@@ -32,10 +32,6 @@ public class InstantiateMonster : MonoBehaviour
 
     public Transform tips5;
 
-    public InstantiateMonster()
-    {
-    }
-
     public virtual void Update()
     {
         if (sence == 0 && load == 0)
@@ -68,9 +64,5 @@ public class InstantiateMonster : MonoBehaviour
             UnityEngine.Object.Instantiate(tips5, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
         }
         Debug.Log("End = " + sence);
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -9,13 +9,8 @@ public class Monster21Script : MonoBehaviour
 
     public int left;
     public Rigidbody baozha;
-    public float fireRate;
+    public float fireRate = 0.03f;
     private float nextFire;
-
-    public Monster21Script()
-    {
-        fireRate = 0.03f;
-    }
     void Update()
     {
         if (left == 0)

@@ -5,26 +5,19 @@ using UnityEngine;
 [Serializable]
 public class gameover : MonoBehaviour
 {
-    public int guiWidth;
+    public int guiWidth = 960;
 
     public GUISkin customSkin;
 
-    public float m_fScreenWidth;
+    public float m_fScreenWidth = 960f;
 
-    public float m_fScreenHeight;
+    public float m_fScreenHeight = 540f;
 
     public float m_fScaleWidth;
 
     public float m_fScaleHeight;
 
     private bool leaving;
-
-    public gameover()
-    {
-        guiWidth = 960;
-        m_fScreenWidth = 960f;
-        m_fScreenHeight = 540f;
-    }
 
     public virtual void OnGUI()
     {
@@ -159,9 +152,5 @@ public class gameover : MonoBehaviour
         bossfpaotonggenzong2.bullettrue = false;
         bossfpaotonggenzong.bullettrue = false;
         Application.LoadLevel(config.ctnu);
-    }
-
-    public virtual void Main()
-    {
     }
 }

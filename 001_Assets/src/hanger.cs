@@ -4,9 +4,9 @@ using UnityEngine;
 [Serializable]
 public class hanger : MonoBehaviour
 {
-    public int monsterSpeed;
+    public int monsterSpeed = 35;
 
-    public bool reast;
+    public bool reast = true;
 
     public Transform player_hanger;
 
@@ -16,12 +16,6 @@ public class hanger : MonoBehaviour
 
     [NonSerialized]
     public static int outSpeed = 10;
-
-    public hanger()
-    {
-        this.monsterSpeed = 35;
-        this.reast = true;
-    }
 
     public virtual void Update()
     {
@@ -42,9 +36,5 @@ public class hanger : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
             UnityEngine.Object.Destroy(otherObject.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,9 @@ using UnityEngine;
 [Serializable]
 public class hanger_shuangpai : MonoBehaviour
 {
-    public int monsterSpeed;
+    public int monsterSpeed = 35;
 
-    public bool reast;
+    public bool reast = true;
 
     public Transform player_hanger;
 
@@ -16,12 +16,6 @@ public class hanger_shuangpai : MonoBehaviour
 
     [NonSerialized]
     public static int outSpeed = 10;
-
-    public hanger_shuangpai()
-    {
-        this.monsterSpeed = 35;
-        this.reast = true;
-    }
 
     public virtual void Update()
     {
@@ -44,9 +38,5 @@ public class hanger_shuangpai : MonoBehaviour
             UnityEngine.Object.Instantiate(this.player_hanger, this.transform.position, this.transform.rotation);
             UnityEngine.Object.Destroy(this.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

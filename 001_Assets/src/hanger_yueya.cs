@@ -4,9 +4,9 @@ using UnityEngine;
 [Serializable]
 public class hanger_yueya : MonoBehaviour
 {
-    public int monsterSpeed;
+    public int monsterSpeed = 35;
 
-    public bool reast;
+    public bool reast = true;
 
     public Transform player_hanger;
 
@@ -16,12 +16,6 @@ public class hanger_yueya : MonoBehaviour
 
     [NonSerialized]
     public static int outSpeed = 10;
-
-    public hanger_yueya()
-    {
-        this.monsterSpeed = 35;
-        this.reast = true;
-    }
 
     public virtual void Update()
     {
@@ -44,9 +38,5 @@ public class hanger_yueya : MonoBehaviour
             UnityEngine.Object.Destroy(this.gameObject);
             UnityEngine.Object.Destroy(otherObject.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,18 +13,9 @@ public class j2bpaotong : MonoBehaviour
 
     public int num;
 
-    public float fireRate;
+    public float fireRate = 0.2f;
 
     private float nextFire;
-
-    public j2bpaotong()
-    {
-        this.fireRate = 0.2f;
-    }
-
-    static j2bpaotong()
-    {
-    }
 
     public virtual void Update()
     {
@@ -47,9 +38,5 @@ public class j2bpaotong : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "player")
             config.hp--;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,18 +13,9 @@ public class j2paotong : MonoBehaviour
 
     public int num;
 
-    public float fireRate;
+    public float fireRate = 0.2f;
 
     private float nextFire;
-
-    public j2paotong()
-    {
-        this.fireRate = 0.2f;
-    }
-
-    static j2paotong()
-    {
-    }
 
     public virtual void Update()
     {
@@ -47,9 +38,5 @@ public class j2paotong : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "player")
             config.hp--;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,18 +13,9 @@ public class j3bpaotong : MonoBehaviour
 
     public int num;
 
-    public float fireRate;
+    public float fireRate = 0.2f;
 
     private float nextFire;
-
-    public j3bpaotong()
-    {
-        this.fireRate = 0.2f;
-    }
-
-    static j3bpaotong()
-    {
-    }
 
     public virtual void Update()
     {
@@ -51,9 +42,5 @@ public class j3bpaotong : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "player")
             config.hp--;
-    }
-
-    public virtual void Main()
-    {
     }
 }

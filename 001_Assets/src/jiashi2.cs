@@ -6,7 +6,7 @@ public class jiashi2 : MonoBehaviour
 {
     public bool peng;
 
-    public int pengSpeed;
+    public int pengSpeed = 40;
 
     public bool left;
 
@@ -14,11 +14,6 @@ public class jiashi2 : MonoBehaviour
 
     [NonSerialized]
     public static int monsterSpeed = 5;
-
-    public jiashi2()
-    {
-        this.pengSpeed = 40;
-    }
 
     public virtual void Update()
     {
@@ -47,9 +42,5 @@ public class jiashi2 : MonoBehaviour
             config.hp--;
         if (otherObject.gameObject.tag == "shitou")
             this.pengSpeed = 0;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -4,21 +4,15 @@ using UnityEngine;
 [Serializable]
 public class jiashiboss : MonoBehaviour
 {
-    public int monsterSpeed;
+    public int monsterSpeed = 10;
 
     public bool peng;
 
-    public int pengSpeed;
+    public int pengSpeed = 40;
 
     public bool left;
 
     public bool right;
-
-    public jiashiboss()
-    {
-        this.monsterSpeed = 10;
-        this.pengSpeed = 40;
-    }
 
     public virtual void Update()
     {
@@ -40,9 +34,5 @@ public class jiashiboss : MonoBehaviour
             config.hp--;
         if (otherObject.gameObject.tag == "shitou")
             this.pengSpeed = 0;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,14 +13,6 @@ public class jiasu : MonoBehaviour
 
     public Transform target;
 
-    public jiasu()
-    {
-    }
-
-    static jiasu()
-    {
-    }
-
     public virtual void Update()
     {
         this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
@@ -30,9 +22,5 @@ public class jiasu : MonoBehaviour
             this.target.GetComponent<bankScript>().monsterSpeed = this.bspeed - 2;
             UnityEngine.Object.Destroy(this.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,14 +13,6 @@ public class jiasu2 : MonoBehaviour
 
     public Transform target;
 
-    public jiasu2()
-    {
-    }
-
-    static jiasu2()
-    {
-    }
-
     public virtual void Update()
     {
         this.transform.Translate(Vector3.down * 10 * Time.deltaTime);
@@ -29,9 +21,5 @@ public class jiasu2 : MonoBehaviour
             paolp35.outSpeed = 35;
             UnityEngine.Object.Destroy(this.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

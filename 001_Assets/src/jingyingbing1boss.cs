@@ -10,21 +10,15 @@ public class jingyingbing1boss : MonoBehaviour
 
     public int hp;
 
-    public bool reast;
+    public bool reast = true;
 
     public Rigidbody baozha;
 
     public bool zuanyun;
 
-    public float fireRate;
+    public float fireRate = 0.3f;
 
     private float nextFire;
-
-    public jingyingbing1boss()
-    {
-        this.reast = true;
-        this.fireRate = 0.3f;
-    }
 
     public virtual void Update()
     {
@@ -60,9 +54,5 @@ public class jingyingbing1boss : MonoBehaviour
             this.hp--;
         if (otherObject.gameObject.tag == "bullet2")
             this.hp -= 5;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -13,14 +13,9 @@ public class jingyingbing2 : MonoBehaviour
 
     public Rigidbody baozha;
 
-    public int fireRate;
+    public int fireRate = 1;
 
     private float nextFire;
-
-    public jingyingbing2()
-    {
-        this.fireRate = 1;
-    }
 
     public virtual void Update()
     {
@@ -67,9 +62,5 @@ public class jingyingbing2 : MonoBehaviour
             this.transform.Translate(Vector3.right * amtToMove_X);
         }
         yield break;
-    }
-
-    public virtual void Main()
-    {
     }
 }

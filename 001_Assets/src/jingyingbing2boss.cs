@@ -15,14 +15,9 @@ public class jingyingbing2boss : MonoBehaviour
 
     public Transform target;
 
-    public int fireRate;
+    public int fireRate = 1;
 
     private float nextFire;
-
-    public jingyingbing2boss()
-    {
-        this.fireRate = 1;
-    }
 
     public virtual void Update()
     {
@@ -91,9 +86,5 @@ public class jingyingbing2boss : MonoBehaviour
             }
         }
         yield break;
-    }
-
-    public virtual void Main()
-    {
     }
 }

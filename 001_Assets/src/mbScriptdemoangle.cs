@@ -6,14 +6,8 @@ public class mbScriptdemoangle : MonoBehaviour
     public static float x;
     [System.NonSerialized]               //关键字，表示不显示以下变量到ins
     public static float y;//子弹坐标
-    public int angleU;
-    public int angleR;
-    public mbScriptdemoangle()
-    {
-        angleU = 20;
-        angleR = 20;
-
-    }
+    public int angleU = 20;
+    public int angleR = 20;
 
     void Update ()
     {

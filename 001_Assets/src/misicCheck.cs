@@ -4,14 +4,9 @@ public class misicCheck : MonoBehaviour {
 
     public int monsterSpeed;
     public AudioClip music2;
-    public float fireRate ;
+    public float fireRate = 0.3f;
     private float nextFire;
-    public float i;
-    public misicCheck()
-    {
-        fireRate = 0.3f ;
-        i = 1;
-    }
+    public float i = 1;
     void Update()
     {
         float run_distin = monsterSpeed * Time.deltaTime;

@@ -5,14 +5,9 @@ public class moster12Script : MonoBehaviour
     public  int monsterSpeed;//怪物速度
     public Rigidbody bullet;//怪物子弹
     public int hp;
-    public bool reast;
-    public int fireRate;
+    public bool reast = true;
+    public int fireRate = 1;
     private float nextFire;
-    public moster12Script()
-    {
-        reast = true;
-        fireRate = 1;
-    }
     void Update()
     {
         if (reast)

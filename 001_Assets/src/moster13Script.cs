@@ -5,15 +5,10 @@ public class moster13Script : MonoBehaviour
     public  int monsterSpeed;//怪物速度
     public Rigidbody bullet;//怪物子弹
     public int hp;
-    public bool reast;
+    public bool reast = true;
     public Rigidbody baozha;
-    public float fireRate;
+    public float fireRate = 0.3f;
     private float nextFire;
-    public moster13Script()
-    {
-        reast = true;
-        fireRate = 0.3f;
-    }
     void Update()
     {
         if (reast)

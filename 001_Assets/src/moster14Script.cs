@@ -5,7 +5,7 @@ public class moster14Script : MonoBehaviour
     public  int monsterSpeed;//怪物速度
     public Rigidbody bullet;//怪物子弹
     public int hp;
-    public bool reast;
+    public bool reast = true;
     [System.NonSerialized]
     public static float mbx=-22;
     [System.NonSerialized]
@@ -14,12 +14,7 @@ public class moster14Script : MonoBehaviour
     public float fireRate;
     private float nextFire;
     public int bulletpre;
-    public int excursion;
-    public moster14Script()
-    {
-        reast = true;
-        excursion = 1;
-    }
+    public int excursion = 1;
     void Update()
     {
 

@@ -5,12 +5,8 @@ public class moster15Script : MonoBehaviour
     public  int monsterSpeed;//怪物速度
     public Rigidbody bullet;//怪物子弹
     public int hp;
-    public int fireRate;
+    public int fireRate = 1;
     private float nextFire;
-
-    public moster15Script(){
-        fireRate = 1;
-    }
     void Update()
     {
 

@@ -294,8 +294,4 @@ public class stageconfig : MonoBehaviour
 			Application.LoadLevel(4);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }
