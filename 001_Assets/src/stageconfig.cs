@@ -70,7 +70,7 @@ public class stageconfig : MonoBehaviour
 	{
 		if (config.superctn > 0)
 		{
-			@return3 = true;
+			return3 = true;
 			config.superctn = 0;
 			config.playerNum = 3;
 		}
