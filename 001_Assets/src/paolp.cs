@@ -22,20 +22,20 @@ public class paolp : MonoBehaviour
 	public void Update()
 	{
 		float amtToMove = monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * amtToMove);
-		if (base.transform.position.y <= 17.7f && Time.time > nextFire)
+		transform.Translate(Vector3.down * amtToMove);
+		if (transform.position.y <= 17.7f && Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
-			Instantiate(bullet, base.transform.position, base.transform.rotation);
+			Instantiate(bullet, transform.position, transform.rotation);
 		}
-		if (base.transform.position.y <= -20f)
+		if (transform.position.y <= -20f)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		if (hp < 0)
 		{
-			Instantiate(baozha, base.transform.position, base.transform.rotation);
-			Destroy(base.gameObject);
+			Instantiate(baozha, transform.position, transform.rotation);
+			Destroy(gameObject);
 		}
 	}
 

@@ -29,22 +29,22 @@ public class paolp35 : MonoBehaviour
 	public void Update()
 	{
 		float amtToMove = monsterSpeed * Time.deltaTime;
-		if (base.transform.position.y > screen)
+		if (transform.position.y > screen)
 		{
-			base.transform.Translate(Vector3.down * outSpeed * Time.deltaTime);
+			transform.Translate(Vector3.down * outSpeed * Time.deltaTime);
 		}
-		if (base.transform.position.y <= screen)
+		if (transform.position.y <= screen)
 		{
-			base.transform.Translate(Vector3.down * amtToMove);
+			transform.Translate(Vector3.down * amtToMove);
 		}
-		if (base.transform.position.y <= dis)
+		if (transform.position.y <= dis)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 		if (hp < 0)
 		{
-			Instantiate(baozha, base.transform.position, base.transform.rotation);
-			Destroy(base.gameObject);
+			Instantiate(baozha, transform.position, transform.rotation);
+			Destroy(gameObject);
 		}
 	}
 

@@ -22,10 +22,10 @@ public class paotongzhixian : MonoBehaviour
 	public void Update()
 	{
 		hp = 0;
-		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
+		if (transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
 			nextFire = Time.time + fireRate;
-			tempBullet = Instantiate(bullet, base.transform.position, base.transform.rotation);
+			tempBullet = Instantiate(bullet, transform.position, transform.rotation);
 		}
 	}
 

@@ -19,10 +19,10 @@ public class paotongzhixian3 : MonoBehaviour
 
 	public void Update()
 	{
-		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
+		if (transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
 			nextFire = Time.time + fireRate;
-			Instantiate(bullet, base.transform.position, base.transform.rotation);
+			Instantiate(bullet, transform.position, transform.rotation);
 			num++;
 		}
 		if (num >= 4)

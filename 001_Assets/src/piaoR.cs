@@ -15,10 +15,10 @@ public class piaoR : MonoBehaviour
 	public void Update()
 	{
 		float amtToMove = monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * amtToMove);
-		if (base.transform.position.y <= -100f)
+		transform.Translate(Vector3.down * amtToMove);
+		if (transform.position.y <= -100f)
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 

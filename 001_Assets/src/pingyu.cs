@@ -8,9 +8,9 @@ public class pingyu : MonoBehaviour
 	{
 		if (config.dead <= 0)
 		{
-			Color color = base.gameObject.GetComponent<Renderer>().material.color;
+			Color color = gameObject.GetComponent<Renderer>().material.color;
 			color.a = 1f;
-			base.gameObject.GetComponent<Renderer>().material.color = color;
+			gameObject.GetComponent<Renderer>().material.color = color;
 		}
 	}
 }

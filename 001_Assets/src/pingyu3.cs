@@ -10,8 +10,8 @@ public class pingyu3 : MonoBehaviour
 		{
 			return;
 		}
-		Color color = base.gameObject.GetComponent<Renderer>().material.color;
+		Color color = gameObject.GetComponent<Renderer>().material.color;
 		color.a = 1f;
-		base.gameObject.GetComponent<Renderer>().material.color = color;
+		gameObject.GetComponent<Renderer>().material.color = color;
 	}
 }

@@ -37,40 +37,40 @@ public class playerScript : MonoBehaviour
 
 	public void Update()
 	{
-		x = base.transform.position.x;
-		y = base.transform.position.y;
+		x = transform.position.x;
+		y = transform.position.y;
 		float moveX = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
 		float moveY = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
-		base.transform.Translate(Vector3.right * moveX);
-		base.transform.Translate(Vector3.up * moveY);
+		transform.Translate(Vector3.right * moveX);
+		transform.Translate(Vector3.up * moveY);
 		if (cancontrol && Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved)
 		{
 			Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
-			base.transform.Translate(deltaPosition.x * speed * 0.3f, deltaPosition.y * speed * 0.3f, 0f);
+			transform.Translate(deltaPosition.x * speed * 0.3f, deltaPosition.y * speed * 0.3f, 0f);
 		}
-		if (base.transform.position.x >= 22f)
+		if (transform.position.x >= 22f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.x = 22f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.x <= -22f)
+		if (transform.position.x <= -22f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.x = -22f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.y <= -16f)
+		if (transform.position.y <= -16f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.y = -16f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.y >= 14f)
+		if (transform.position.y >= 14f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.y = 14f;
-			base.transform.position = position;
+			transform.position = position;
 		}
 		Timer = (int)Time.time;
 		if (config.hp < 0 && config.supermode)
@@ -80,8 +80,8 @@ public class playerScript : MonoBehaviour
 		if (config.hp < 0 && !config.supermode)
 		{
 			config.dead++;
-			Destroy(base.gameObject);
-			Instantiate(baozha, base.transform.position, base.transform.rotation);
+			Destroy(gameObject);
+			Instantiate(baozha, transform.position, transform.rotation);
 			config.playerApp = true;
 		}
 	}
@@ -90,37 +90,37 @@ public class playerScript : MonoBehaviour
 	{
 		if (!config.supermode)
 		{
-			Color color = base.gameObject.GetComponent<Renderer>().material.color;
+			Color color = gameObject.GetComponent<Renderer>().material.color;
 			color.r = 1f;
 			color.g = 1f;
 			color.b = 1f;
-			base.gameObject.GetComponent<Renderer>().material.color = color;
+			gameObject.GetComponent<Renderer>().material.color = color;
 		}
 		yield return new WaitForSeconds(3f);
 		if (config.supermode)
 		{
-			Instantiate(playernone, base.transform.position, base.transform.rotation);
+			Instantiate(playernone, transform.position, transform.rotation);
 			config.hp = 0;
 			config.supermode = false;
 		}
-		Color resetColor = base.gameObject.GetComponent<Renderer>().material.color;
+		Color resetColor = gameObject.GetComponent<Renderer>().material.color;
 		resetColor.r = 1f;
 		resetColor.g = 1f;
 		resetColor.b = 1f;
-		base.gameObject.GetComponent<Renderer>().material.color = resetColor;
+		gameObject.GetComponent<Renderer>().material.color = resetColor;
 	}
 
 	public void hangersystem()
 	{
 		if (config.hanger == 1)
 		{
-			Destroy(base.gameObject);
-			Instantiate(player_hanger1, base.transform.position, base.transform.rotation);
+			Destroy(gameObject);
+			Instantiate(player_hanger1, transform.position, transform.rotation);
 		}
 		if (config.hanger == 2)
 		{
-			Destroy(base.gameObject);
-			Instantiate(player_hanger2, base.transform.position, base.transform.rotation);
+			Destroy(gameObject);
+			Instantiate(player_hanger2, transform.position, transform.rotation);
 		}
 	}
 

@@ -29,42 +29,42 @@ public class playernone : MonoBehaviour
 
 	public void Update()
 	{
-		Destroy(base.gameObject);
-		x = base.transform.position.x;
-		y = base.transform.position.y;
+		Destroy(gameObject);
+		x = transform.position.x;
+		y = transform.position.y;
 		float moveX = config.playerSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
 		float moveY = config.playerSpeed * Input.GetAxis("Vertical") * Time.deltaTime;
-		base.transform.Translate(Vector3.right * moveX);
-		base.transform.Translate(Vector3.up * moveY);
-		if (base.transform.position.x >= 22f)
+		transform.Translate(Vector3.right * moveX);
+		transform.Translate(Vector3.up * moveY);
+		if (transform.position.x >= 22f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.x = 22f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.x <= -22f)
+		if (transform.position.x <= -22f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.x = -22f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.y <= -16f)
+		if (transform.position.y <= -16f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.y = -16f;
-			base.transform.position = position;
+			transform.position = position;
 		}
-		if (base.transform.position.y >= 14f)
+		if (transform.position.y >= 14f)
 		{
-			Vector3 position = base.transform.position;
+			Vector3 position = transform.position;
 			position.y = 14f;
-			base.transform.position = position;
+			transform.position = position;
 		}
 		Timer = (int)Time.time;
 		if (config.hp < 0 && !config.supermode)
 		{
-			Destroy(base.gameObject);
-			Instantiate(baozha, base.transform.position, base.transform.rotation);
+			Destroy(gameObject);
+			Instantiate(baozha, transform.position, transform.rotation);
 			config.playerApp = true;
 		}
 	}
