@@ -14,9 +14,9 @@ public Rigidbody baozha;
 
 	void Update () 
 	{
-		float z =monsterSpeed * Time.deltaTime;
+		float move =monsterSpeed * Time.deltaTime;
 		
- 		transform.Translate(Vector3.down * z);
+ 		transform.Translate(Vector3.down * move);
 
 		if(hp<0)
 			{
@@ -70,7 +70,7 @@ public Rigidbody baozha;
 		monsterLr--;
 		}
 	}
-		float z =monsterLr * Time.deltaTime;
-	transform.Translate(Vector3.left * z);
+		float move =monsterLr * Time.deltaTime;
+	transform.Translate(Vector3.left * move);
 	}
 }

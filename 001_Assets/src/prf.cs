@@ -5,9 +5,9 @@ public int monsterSpeed;
 	
 	void Update () 
 	{
-		float z =monsterSpeed * Time.deltaTime;
+		float move =monsterSpeed * Time.deltaTime;
 		
- 		transform.Translate(Vector3.down * z);
+ 		transform.Translate(Vector3.down * move);
 		if(transform.position.y <=-20)
 		Destroy(gameObject);
 	}

@@ -12,9 +12,9 @@ public int fireRate=1;
 
 	void Update () 
 	{
-		float z =monsterSpeed * Time.deltaTime;
+		float move =monsterSpeed * Time.deltaTime;
 		
- 		transform.Translate(Vector3.down * z);
+ 		transform.Translate(Vector3.down * move);
 		
 		if (transform.position.y<=17.7f&&Time.time > nextFire)
 		{

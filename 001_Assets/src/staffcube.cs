@@ -9,9 +9,9 @@ public bool reast=true;
 
 	void Update () 
 	{
-		float z =monsterSpeed * Time.deltaTime;
+		float move =monsterSpeed * Time.deltaTime;
 		
- 		transform.Translate(Vector3.down * z);
+ 		transform.Translate(Vector3.down * move);
 
 		if(hp<0)
 		{	
