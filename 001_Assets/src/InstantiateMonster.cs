@@ -39,29 +39,29 @@ public class InstantiateMonster : MonoBehaviour
         if (sence == 1 && load == 1)
         {
             load++;
-            UnityEngine.Object.Instantiate(tips1, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+            Instantiate(tips1, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 
         }
         if (sence == 2 && load == 2)
         {
             load++;
-            UnityEngine.Object.Instantiate(tips2, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
-            UnityEngine.Object.Instantiate(moster11, new Vector3(-10, 20, 0f), Quaternion.identity);
+            Instantiate(tips2, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+            Instantiate(moster11, new Vector3(-10, 20, 0f), Quaternion.identity);
         }
         if (sence == 3 && load == 3)
         {
             load++;
-            UnityEngine.Object.Instantiate(tips3, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+            Instantiate(tips3, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
         }
         if (sence == 4 && load == 4)
         {
             load++;
-            UnityEngine.Object.Instantiate(tips4, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+            Instantiate(tips4, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
         }
         if (sence == 5 && load == 5)
         {
             load++;
-            UnityEngine.Object.Instantiate(tips5, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+            Instantiate(tips5, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
         }
         Debug.Log("End = " + sence);
     }

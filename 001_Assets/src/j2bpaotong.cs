@@ -22,7 +22,7 @@ public class j2bpaotong : MonoBehaviour
         if (this.transform.position.y <= 17.7f && Time.time > this.nextFire && j2bpaotong.bullettrue)
         {
             this.nextFire = Time.time + this.fireRate;
-            UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+            Instantiate(this.bullet, this.transform.position, this.transform.rotation);
             this.num++;
         }
         if (this.num == 4)

@@ -22,7 +22,7 @@ public class j3bpaotong : MonoBehaviour
         if (this.transform.position.y <= 17.7f && Time.time > this.nextFire && j3bpaotong.bullettrue)
         {
             this.nextFire = Time.time + this.fireRate;
-            UnityEngine.Object.Instantiate(this.bullet, this.transform.position, this.transform.rotation);
+            Instantiate(this.bullet, this.transform.position, this.transform.rotation);
         }
         if (this.transform.position.y <= 17)
         {

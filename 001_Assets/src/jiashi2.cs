@@ -29,11 +29,11 @@ public class jiashi2 : MonoBehaviour
         if (this.peng && this.right)
             this.transform.Translate(Vector3.left * this.pengSpeed * Time.deltaTime);
         if (this.transform.position.y < -30)
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         if (this.transform.position.x < -100)
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         if (this.transform.position.x > 100)
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
     }
 
     public virtual void OnTriggerEnter(Collider otherObject)

@@ -20,7 +20,7 @@ public class jiasu : MonoBehaviour
         {
             jiashi2.monsterSpeed = this.bspeed;
             this.target.GetComponent<bankScript>().monsterSpeed = this.bspeed - 2;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
     }
 }

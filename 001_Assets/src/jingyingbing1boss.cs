@@ -31,9 +31,9 @@ public class jingyingbing1boss : MonoBehaviour
         this.transform.Translate(Vector3.down * amtToMove);
         if (this.hp < 0)
         {
-            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            Instantiate(this.baozha, this.transform.position, this.transform.rotation);
             stageconfig.boss11++;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
         if (this.transform.position.y <= 15)
             this.monsterSpeed = 1;
@@ -42,7 +42,7 @@ public class jingyingbing1boss : MonoBehaviour
         if (this.transform.position.y <= -20 && this.hp >= 0)
         {
             stageconfig.boss11++;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
     }
 

@@ -23,8 +23,8 @@ public class jingyingbing2 : MonoBehaviour
         this.transform.Translate(Vector3.down * amtToMove);
         if (this.hp < 0)
         {
-            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
-            UnityEngine.Object.Destroy(this.gameObject);
+            Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            Destroy(this.gameObject);
         }
         if (this.transform.position.y <= 15)
         {
@@ -35,7 +35,7 @@ public class jingyingbing2 : MonoBehaviour
         if (Time.time > this.nextFire)
             this.nextFire = Time.time + this.fireRate;
         if (this.transform.position.y <= -20)
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
     }
 
     public virtual void OnTriggerEnter(Collider otherObject)

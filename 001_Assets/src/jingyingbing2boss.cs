@@ -25,9 +25,9 @@ public class jingyingbing2boss : MonoBehaviour
         this.transform.Translate(Vector3.down * amtToMove);
         if (this.hp < 0)
         {
-            UnityEngine.Object.Instantiate(this.baozha, this.transform.position, this.transform.rotation);
+            Instantiate(this.baozha, this.transform.position, this.transform.rotation);
             stageconfig.boss2++;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
         if (this.transform.position.y <= 15)
         {
@@ -40,7 +40,7 @@ public class jingyingbing2boss : MonoBehaviour
         if (Time.time > this.nextFire)
             this.nextFire = Time.time + this.fireRate;
         if (this.transform.position.y <= -20)
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
     }
 
     public virtual void OnTriggerEnter(Collider otherObject)
