@@ -19,7 +19,7 @@ public class jiasu2 : MonoBehaviour
         if (this.transform.position.y <= 20)
         {
             paolp35.outSpeed = 35;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
     }
 }
